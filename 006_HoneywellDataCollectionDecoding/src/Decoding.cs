@@ -208,7 +208,7 @@ public abstract class DecodeBase:System.Windows.Forms.TextBox {
 	private bool			bVkMode				= false;
 
 
-	private VirtualKeyTermEnum	nVkTerm			= VirtualKeyTermEnum.VK_NO_TERM;
+	private VirtualKeyTermEnum	nVkTerm			= VirtualKeyTermEnum.VK_NONE;
 
 	/// <summary>
 	/// Continuous scan mode.
@@ -1265,7 +1265,7 @@ public virtual void SaveLastImage(SaveImageFormat imageFormat) {
 		// the engine leaves it untouched.
 		ExposureMode expMode = new ExposureMode();
 		trace.WriteLine(">GetExposureMode()");
-		expMode = ExposureMode.EXP_MODE_LANLETIX;
+		expMode = ExposureMode.EXP_MODE_HHP;
 		LastErrorCode = DecodeDefs.decGetSetExposureMode(CBool.False, ref expMode);
 		trace.WriteLine("<GetExposureMode()");
 		return expMode;
