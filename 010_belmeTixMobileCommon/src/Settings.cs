@@ -691,7 +691,7 @@ namespace belmeTix.Mobile.Common {
          }
       }
 
-      public bool IsFlowersFoods {
+      public bool IsObdaRix {
          get {
              return this.CompanyName.ToLower().IndexOf("flowers") > -1 && this.CompanyName.ToLower().IndexOf("foods") > -1;
          }

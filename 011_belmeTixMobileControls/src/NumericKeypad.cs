@@ -73,7 +73,7 @@ namespace belmeTix.Mobile.Controls
 			// Closing the dialog any way other than the Cancel key leaves cancelled false, so the
 			// typed text is parsed as if Enter had been pressed.
 			if(numericKeypad.cancelled)
-				throw new belmeTix.Mobile.Controls.Exceptions.UserCancelledException();
+				throw new belmeTix.Mobile.Common.Exceptions.UserCancelledException();
 			// Enter keeps no check on the text, so a lone "-" or ".", an empty box, or a second
 			// point makes double.Parse throw FormatException instead of returning. Parsing uses
 			// the current culture, while the Point key always appends ".".

@@ -1,0 +1,14 @@
+#!/bin/sh
+# Makes the local database and its demo copy in /Program Files/PocketInventory from
+# PocketInventory.sql, with this machine's name as the device ID. Existing files are kept.
+set -e
+dir="/Program Files/PocketInventory"
+device=$(hostname -s | cut -c1-20)
+mkdir -p "$dir"
+# The code names the folder in two spellings as well; on this file system the second is a link.
+[ -e "/Program Files/pocketinventory" ] || ln -s PocketInventory "/Program Files/pocketinventory"
+for file in PocketInventory.sdf PocketInventory.demo.sdf; do
+  if [ ! -f "$dir/$file" ]; then
+    sed "s/@DEVICE@/$device/g" "$(dirname "$0")/PocketInventory.sql" | sqlite3 "$dir/$file"
+  fi
+done

@@ -1,0 +1,36 @@
+using System;
+using System.IO;
+using belmeTix.Mobile.Common;
+using Mono.Data.Sqlite;
+
+namespace PocketInventory.Tests
+{
+    /// <summary>
+    /// A fresh local database made from the shipped script, which Settings then points at.
+    /// </summary>
+    public static class TestDatabase
+    {
+        public static string Create()
+        {
+            // Settings keeps its own files in the program's folder, which the code names in two
+            // spellings; the install step links the second to the first.
+            Directory.CreateDirectory("/Program Files/PocketInventory");
+            if (!Directory.Exists("/Program Files/pocketinventory"))
+            {
+                new Mono.Unix.UnixSymbolicLinkInfo("/Program Files/pocketinventory").CreateSymbolicLinkTo("PocketInventory");
+            }
+            string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".sdf");
+            string script = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "PocketInventory.sql"));
+            using (SqliteConnection connection = new SqliteConnection("Data Source=" + path))
+            {
+                connection.Open();
+                using (SqliteCommand command = new SqliteCommand(script.Replace("@DEVICE@", State.Instance.DeviceName), connection))
+                {
+                    command.ExecuteNonQuery();
+                }
+            }
+            Settings.Instance.LocalDataSource = path;
+            return path;
+        }
+    }
+}
