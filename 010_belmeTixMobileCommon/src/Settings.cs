@@ -588,7 +588,7 @@ namespace belmeTix.Mobile.Common {
 
       public bool LocalDatabaseExists {
          get {
-            return File.Exists(this.localDataSource);
+            return File.Exists(this.LocalDataSource);
          }
       }
 

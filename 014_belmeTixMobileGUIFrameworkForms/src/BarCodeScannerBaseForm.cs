@@ -8,7 +8,6 @@ using belmeTix.Mobile.Common;
 using belmeTix.Mobile.Common.Interfaces;
 using belmeTix.Mobile.Controls;
 using belmeTix.Mobile.Data;
-using belmeTix.Mobile.Data.Persisters;
 
 namespace belmeTix.Mobile.GUIFramework.Forms
 {

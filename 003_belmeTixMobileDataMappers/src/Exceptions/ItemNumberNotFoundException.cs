@@ -1,6 +1,6 @@
 using System;
 
-namespace belmeTix.Mobile.Data.Mappers.Exceptions
+namespace belmeTix.Mobile.Common.Exceptions
 {
     /// <summary>
     /// Raised when an item number has no matching stock record, so callers can tell a lookup miss

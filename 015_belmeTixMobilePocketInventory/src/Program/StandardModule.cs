@@ -3,6 +3,7 @@ using belmeTix.Mobile.Common.Interfaces;
 using belmeTix.Mobile.Data.Mappers;
 using Ninject.Conditions;
 using belmeTix.Mobile.Common;
+using IItemNumberMapper = belmeTix.Mobile.Common.Interfaces.IItemNumberMapper;
 
 namespace belmeTix.Mobile.PocketInventory.Program
 {

@@ -86,6 +86,7 @@ namespace belmeTix.Mobile.PocketInventory.Program.Forms
                     }
                     empRow = empData[0];
                     adminLogin = true;
+                    passwordOK = true;
                 }
 
                 if (empRow == null)

@@ -1,0 +1,77 @@
+using System;
+using System.Windows.Forms;
+using belmeTix.Mobile.Common;
+using belmeTix.Mobile.GUIFramework;
+using belmeTix.Mobile.GUIFramework.Forms;
+
+namespace belmeTix.Mobile.PocketInventory.Program.Forms
+{
+    /// <summary>
+    /// The main menu: Menu opens each screen, Exit goes back to the login screen. While it is the
+    /// screen in front, the idle logout is armed.
+    /// </summary>
+    public class MainForm : MenuForm
+    {
+        private MenuItem menuMenuItem;
+
+        public MainForm()
+        {
+            Text = "Pocket Inventory";
+            menuMenuItem = new MenuItem("Menu");
+            MenuItem exitMenuItem = new MenuItem("Exit", new EventHandler(ExitMenuItem_Click));
+            Menu = new MainMenu(new MenuItem[] { menuMenuItem, exitMenuItem });
+            Activated += new EventHandler(MainForm_Activated);
+            Deactivate += new EventHandler(MainForm_Deactivate);
+            Closed += new EventHandler(MainForm_Closed);
+        }
+
+        private void AddScreen<T>(string text) where T : Form
+        {
+            menuMenuItem.MenuItems.Add(new MenuItem(text, delegate { OpenScreen<T>(); }));
+        }
+
+        private void OpenScreen<T>() where T : Form
+        {
+            try
+            {
+                FormController.Instance.ShowDialog(FormController.Instance.CreateForm<T>());
+            }
+            catch (Exception ex)
+            {
+                log.Error("OpenScreen", ex);
+                MessageBox.Show(ex.Message);
+            }
+        }
+
+        private void MainForm_Activated(object sender, EventArgs e)
+        {
+            SetUserOnMenuScreen(true);
+        }
+
+        private void MainForm_Deactivate(object sender, EventArgs e)
+        {
+            SetUserOnMenuScreen(false);
+        }
+
+        private void SetUserOnMenuScreen(bool onMenuScreen)
+        {
+            Settings.Instance.IsUserOnMenuScreen = onMenuScreen;
+            // In demo mode the session resetter has no timer.
+            if (!Settings.Instance.DemoMode)
+            {
+                SessionResetter.Instance.StartTimer();
+            }
+        }
+
+        private void ExitMenuItem_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
+
+        private void MainForm_Closed(object sender, EventArgs e)
+        {
+            SetUserOnMenuScreen(false);
+            MobiNotification.RaiseSessionEnded();
+        }
+    }
+}
