@@ -1,7 +1,7 @@
 namespace belmeTix.Mobile.Enumerations
 {
     /// <summary>
-    /// Values are implicit by position, from Standard 0 to Pizza 13; inserting a member renumbers
+    /// Values are implicit by position, from Standard 0 to UPC 16; inserting a member renumbers
     /// later ones.
     /// </summary>
     public enum ItemTypes
@@ -19,6 +19,9 @@ namespace belmeTix.Mobile.Enumerations
         Voucher,
         VoucherFree,
         Donation,
-        Pizza
+        Pizza,
+        WorkOrderComponent,
+        Case,
+        UPC
     }
 }

@@ -115,17 +115,19 @@ namespace belmeTix.Mobile.Data {
     }
 }
 
-namespace belmeTix.Mobile.Data.PocketInventoryDataSetUtil {
-    /// <summary>
-    /// Tells the forms whether they run in the program or in a designer.
-    /// </summary>
-    public static class DesignerUtil {
-        public static bool IsDesignTime() {
-            return global::System.ComponentModel.LicenseManager.UsageMode == global::System.ComponentModel.LicenseUsageMode.Designtime;
-        }
+namespace belmeTix.Mobile.Data {
+    public class PocketInventoryDataSetUtil {
+        /// <summary>
+        /// Tells the forms whether they run in the program or in a designer.
+        /// </summary>
+        public static class DesignerUtil {
+            public static bool IsDesignTime() {
+                return global::System.ComponentModel.LicenseManager.UsageMode == global::System.ComponentModel.LicenseUsageMode.Designtime;
+            }
 
-        public static bool IsRunTime() {
-            return !IsDesignTime();
+            public static bool IsRunTime() {
+                return !IsDesignTime();
+            }
         }
     }
 }

@@ -86,9 +86,20 @@ namespace belmeTix.Mobile.BarcodeScanner
 
         private void Decoder_DecodeEvent(object sender, DecodeBase.DecodeEventArgs e)
         {
-            if (e.DecodeResults.rResult == Result.RESULT_SUCCESS && BarcodeScan != null)
+            if (e.DecodeResults.rResult != Result.RESULT_SUCCESS || BarcodeScan == null)
             {
-                BarcodeScan(this, new BarcodeScanEventArgs(e.DecodeResults.pchMessage));
+                return;
+            }
+            BarcodeScanEventArgs args = new BarcodeScanEventArgs(e.DecodeResults.pchMessage);
+            // A screen under a dialog is disabled, and so not in front, even where the windowing
+            // system has not told it so and it is still subscribed.
+            foreach (BarcodeScanEventHandler handler in BarcodeScan.GetInvocationList())
+            {
+                Control screen = handler.Target as Control;
+                if (screen == null || screen.Enabled)
+                {
+                    handler(this, args);
+                }
             }
         }
 

@@ -10,6 +10,7 @@ namespace System.Data.SqlServerCe
     {
         public SqlCeParameter()
         {
+            Direction = ParameterDirection.Input;
             SourceVersion = DataRowVersion.Current;
         }
 

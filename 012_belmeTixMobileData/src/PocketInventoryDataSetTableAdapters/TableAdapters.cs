@@ -1351,6 +1351,117 @@ namespace belmeTix.Mobile.Data.PocketInventoryDataSetTableAdapters {
     ///</summary>
     [global::System.ComponentModel.DesignerCategoryAttribute("code")]
     [global::System.ComponentModel.DataObjectAttribute(true)]
+    public class Setup_Reason_CodesTableAdapter : global::System.ComponentModel.Component {
+
+        private global::System.Data.SqlServerCe.SqlCeDataAdapter _adapter;
+
+        private global::System.Data.SqlServerCe.SqlCeConnection _connection;
+
+        private global::System.Data.SqlServerCe.SqlCeCommand[] _commandCollection;
+
+        private bool _clearBeforeFill;
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        public Setup_Reason_CodesTableAdapter() {
+            this.ClearBeforeFill = true;
+        }
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        private global::System.Data.SqlServerCe.SqlCeDataAdapter Adapter {
+            get {
+                if ((this._adapter == null)) {
+                    this.InitAdapter();
+                }
+                return this._adapter;
+            }
+        }
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        public global::System.Data.SqlServerCe.SqlCeConnection Connection {
+            get {
+                if ((this._connection == null)) {
+                    this.InitConnection();
+                }
+                return this._connection;
+            }
+            set {
+                this._connection = value;
+                for (int i = 0; (i < this.CommandCollection.Length); i = (i + 1)) {
+                    if ((this.CommandCollection[i] != null)) {
+                        this.CommandCollection[i].Connection = value;
+                    }
+                }
+            }
+        }
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        protected global::System.Data.SqlServerCe.SqlCeCommand[] CommandCollection {
+            get {
+                if ((this._commandCollection == null)) {
+                    this.InitCommandCollection();
+                }
+                return this._commandCollection;
+            }
+        }
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        public bool ClearBeforeFill {
+            get {
+                return this._clearBeforeFill;
+            }
+            set {
+                this._clearBeforeFill = value;
+            }
+        }
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        private void InitAdapter() {
+            this._adapter = new global::System.Data.SqlServerCe.SqlCeDataAdapter();
+            global::System.Data.Common.DataTableMapping tableMapping = new global::System.Data.Common.DataTableMapping();
+            tableMapping.SourceTable = "Table";
+            tableMapping.DataSetTable = "Setup_Reason_Codes";
+            tableMapping.ColumnMappings.Add("Store_ID", "Store_ID");
+            tableMapping.ColumnMappings.Add("Reason_Code", "Reason_Code");
+            tableMapping.ColumnMappings.Add("Reason_Type", "Reason_Type");
+            this._adapter.TableMappings.Add(tableMapping);
+        }
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        private void InitConnection() {
+            this._connection = new global::System.Data.SqlServerCe.SqlCeConnection();
+            this._connection.ConnectionString = "Data Source =\"\\Program Files\\pocketinventory\\PocketInventory.sdf\";";
+        }
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        private void InitCommandCollection() {
+            this._commandCollection = new global::System.Data.SqlServerCe.SqlCeCommand[1];
+            this._commandCollection[0] = new global::System.Data.SqlServerCe.SqlCeCommand();
+            this._commandCollection[0].Connection = this.Connection;
+            this._commandCollection[0].CommandText = "SELECT [Store_ID], [Reason_Code], [Reason_Type] FROM [Setup_Reason_Codes] WHERE (Store_ID = @Store_ID)";
+            this._commandCollection[0].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[0].Parameters.Add(new global::System.Data.SqlServerCe.SqlCeParameter("@Store_ID", global::System.Data.SqlDbType.NVarChar, 0, global::System.Data.ParameterDirection.Input, true, 0, 0, "Store_ID", global::System.Data.DataRowVersion.Current, null));
+        }
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        public virtual PocketInventoryDataSet.Setup_Reason_CodesDataTable GetDataByStoreID(string Store_ID) {
+            this.Adapter.SelectCommand = this.CommandCollection[0];
+            if ((Store_ID == null)) {
+                throw new global::System.ArgumentNullException("Store_ID");
+            }
+            else {
+                this.Adapter.SelectCommand.Parameters[0].Value = ((string)(Store_ID));
+            }
+            PocketInventoryDataSet.Setup_Reason_CodesDataTable dataTable = new PocketInventoryDataSet.Setup_Reason_CodesDataTable();
+            this.Adapter.Fill(dataTable);
+            return dataTable;
+        }
+    }
+
+    /// <summary>
+    ///Represents the connection and commands used to retrieve and save data.
+    ///</summary>
+    [global::System.ComponentModel.DesignerCategoryAttribute("code")]
+    [global::System.ComponentModel.DataObjectAttribute(true)]
     public class EmployeePermissionsTableAdapter : global::System.ComponentModel.Component {
 
         private global::System.Data.SqlServerCe.SqlCeDataAdapter _adapter;

@@ -279,7 +279,7 @@ namespace belmeTix.Mobile.PocketInventory.InventoryTaking.Forms
                     // throws ArgumentException, which is shown as a message.
                     switch ((Enumerations.ItemTypes)Enum.Parse(typeof(Enumerations.ItemTypes), row.ItemType.ToString(), true)) 
                     {
-                        case Enumerations.ItemTypes.Item:
+                        case Enumerations.ItemTypes.Standard:
                         case Enumerations.ItemTypes.WorkOrderComponent:
                             AddInventoryTakingRow(row);
                             break;
@@ -411,7 +411,7 @@ namespace belmeTix.Mobile.PocketInventory.InventoryTaking.Forms
 					            AddInventoryTakingRow(itemInventoryRow);
 					            break;
 					        }
-					    case Enumerations.ItemTypes.Item:
+					    case Enumerations.ItemTypes.Standard:
                         case Enumerations.ItemTypes.WorkOrderComponent:
 					        {
 					            AddInventoryTakingRow(row);

@@ -3,6 +3,10 @@ using System.Windows.Forms;
 using belmeTix.Mobile.Common;
 using belmeTix.Mobile.GUIFramework;
 using belmeTix.Mobile.GUIFramework.Forms;
+using belmeTix.Mobile.PocketInventory.EditInventory.Forms;
+using belmeTix.Mobile.PocketInventory.InventoryTaking.AdjustInventory.Forms;
+using belmeTix.Mobile.PocketInventory.InventoryTaking.CountInventory.Forms;
+using belmeTix.Mobile.PocketInventory.PriceCheck.Forms;
 
 namespace belmeTix.Mobile.PocketInventory.Program.Forms
 {
@@ -20,8 +24,11 @@ namespace belmeTix.Mobile.PocketInventory.Program.Forms
             menuMenuItem = new MenuItem("Menu");
             MenuItem exitMenuItem = new MenuItem("Exit", new EventHandler(ExitMenuItem_Click));
             Menu = new MainMenu(new MenuItem[] { menuMenuItem, exitMenuItem });
+            AddScreen<CountInventory>("Count Inventory");
+            AddScreen<AdjustInventory>("Adjust Inventory");
+            AddScreen<EditInventory.Forms.EditInventory>("Edit Inventory");
+            AddScreen<PriceCheck.Forms.PriceCheck>("Price Check");
             Activated += new EventHandler(MainForm_Activated);
-            Deactivate += new EventHandler(MainForm_Deactivate);
             Closed += new EventHandler(MainForm_Closed);
         }
 
@@ -32,6 +39,7 @@ namespace belmeTix.Mobile.PocketInventory.Program.Forms
 
         private void OpenScreen<T>() where T : Form
         {
+            SetUserOnMenuScreen(false);
             try
             {
                 FormController.Instance.ShowDialog(FormController.Instance.CreateForm<T>());
@@ -41,16 +49,12 @@ namespace belmeTix.Mobile.PocketInventory.Program.Forms
                 log.Error("OpenScreen", ex);
                 MessageBox.Show(ex.Message);
             }
+            SetUserOnMenuScreen(true);
         }
 
         private void MainForm_Activated(object sender, EventArgs e)
         {
             SetUserOnMenuScreen(true);
-        }
-
-        private void MainForm_Deactivate(object sender, EventArgs e)
-        {
-            SetUserOnMenuScreen(false);
         }
 
         private void SetUserOnMenuScreen(bool onMenuScreen)

@@ -1,10 +1,13 @@
 using System;
+using System.Collections.Generic;
 using System.Windows.Forms;
 using GuiFramework = belmeTix.Mobile.Controls;
 using Log4NetLib = log4net;
 using belmeTix.Mobile.PocketInventory.InventoryTaking.Forms;
 using belmeTix.Mobile.Data;
 using belmeTix.Mobile.Data.Builders;
+using belmeTix.Mobile.Data.PocketInventoryDataSetTableAdapters;
+using belmeTix.Mobile.GUIFramework.Forms;
 using belmeTix.Mobile.Common;
 using belmeTix.Mobile.Common.Interfaces;
 using belmeTix.Mobile.Enumerations;
@@ -52,6 +55,30 @@ namespace belmeTix.Mobile.PocketInventory.InventoryTaking.AdjustInventory.Forms
         public AdjustInventory()
         {
             InitializeComponent();
+            Load += new EventHandler(AdjustInventory_Load);
+        }
+
+        /// <summary>
+        /// The adjustments are made for one of the store's reason codes, picked first; without one
+        /// the screen closes.
+        /// </summary>
+        private void AdjustInventory_Load(object sender, EventArgs e)
+        {
+            try
+            {
+                Setup_Reason_CodesTableAdapter adapter = new Setup_Reason_CodesTableAdapter();
+                adapter.Connection.ConnectionString = Settings.Instance.LocalConnectionString;
+                List<string> reasonCodes = new List<string>();
+                foreach (PocketInventoryDataSet.Setup_Reason_CodesRow row in adapter.GetDataByStoreID(Settings.Instance.StoreID))
+                {
+                    reasonCodes.Add(row.Reason_Code);
+                }
+                ReasonCode = MultipleChoiceScreenWithPaging<string>.ShowForm("Reason Code", "Why is the inventory adjusted?", reasonCodes);
+            }
+            catch (Common.Exceptions.UserCancelledException)
+            {
+                Close();
+            }
         }
 
         protected override PocketInventoryDataSet.Inventory_TakingRow CreateInventoryTakingRow(PocketInventoryDataSet.Mobile_InventoryRow item)

@@ -1,9 +1,7 @@
 using belmeTix.Mobile.Data;
-using belmeTix.Mobile.Data.GatewaysForTableAdapters;
 using belmeTix.Mobile.Enumerations;
 using belmeTix.Mobile.GUIFramework.Forms;
 using belmeTix.Mobile.PocketInventory.InventoryTaking.CountInventory.Forms;
-using belmeTix.Mobile.PocketInventory.InventoryTaking.Forms.MainScreens;
 using System.Windows.Forms;
 
 namespace belmeTix.Mobile.PocketInventory.InventoryTaking.CountInventory.DomainObjects.ScanControllers
