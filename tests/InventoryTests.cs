@@ -5,7 +5,10 @@ using belmeTix.Mobile.Common;
 using belmeTix.Mobile.Data;
 using belmeTix.Mobile.Data.PocketInventoryDataSetTableAdapters;
 using belmeTix.Mobile.GUIFramework;
+using belmeTix.Mobile.PocketInventory.EditInventory.Forms;
+using belmeTix.Mobile.PocketInventory.InventoryTaking.AdjustInventory.Forms;
 using belmeTix.Mobile.PocketInventory.InventoryTaking.CountInventory.Forms;
+using belmeTix.Mobile.PocketInventory.PriceCheck.Forms;
 using Ninject.Core;
 using Xunit;
 using StandardModule = belmeTix.Mobile.PocketInventory.Program.StandardModule;
@@ -36,6 +39,98 @@ namespace PocketInventory.Tests
             throw new MissingMethodException(method);
         }
 
+        private static object Field(object target, string name)
+        {
+            for (Type type = target.GetType(); type != null; type = type.BaseType)
+            {
+                FieldInfo field = type.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly);
+                if (field != null) return field.GetValue(target);
+            }
+            throw new MissingFieldException(name);
+        }
+
+        private static PocketInventoryDataSet.Inventory_TakingDataTable SavedTaking(int editType)
+        {
+            PocketInventoryDataSet data = new PocketInventoryDataSet();
+            Inventory_TakingTableAdapter taking = new Inventory_TakingTableAdapter();
+            taking.Connection.ConnectionString = Settings.Instance.LocalConnectionString;
+            taking.FillByEditType(data.Inventory_Taking, editType);
+            return data.Inventory_Taking;
+        }
+
+        private static PocketInventoryDataSet.Mobile_InventoryDataTable SavedItem(string itemNumber)
+        {
+            PocketInventoryDataSet data = new PocketInventoryDataSet();
+            Mobile_InventoryTableAdapter items = new Mobile_InventoryTableAdapter();
+            items.Connection.ConnectionString = Settings.Instance.LocalConnectionString;
+            items.FillByStoreIDAndItemNum(data.Mobile_Inventory, "1001", itemNumber);
+            return data.Mobile_Inventory;
+        }
+
+        [Fact]
+        public void PriceCheckFindsAnAlternateSkuAndSaysSoForAnUnknownNumber()
+        {
+            using (PriceCheck screen = FormController.Instance.CreateForm<PriceCheck>())
+            {
+                Assert.Empty(ProgramTests.ShownWhile(() => Search(screen, "012345678905")));
+                BindingSource shown = (BindingSource)Field(screen, "mobile_InventoryRowBindingSource");
+                Assert.Equal("Canned Beans", ((PocketInventoryDataSet.Mobile_InventoryRow)shown.DataSource).ItemName);
+                Assert.Equal(new[] { "MessageBoxForm" }, ProgramTests.ShownWhile(() => Search(screen, "9999")));
+            }
+        }
+
+        [Fact]
+        public void EditInventorySavesTheChangedItem()
+        {
+            using (EditInventory screen = FormController.Instance.CreateForm<EditInventory>())
+            {
+                Search(screen, "2001");
+                PocketInventoryDataSet data = (PocketInventoryDataSet)Field(screen, "pocketInventoryDataSet");
+                data.Mobile_Inventory.FindByItemNumStore_IDDeviceID("2001", "1001", State.Instance.DeviceName).Price = 2.99m;
+                Invoke(screen, "SaveMenuItem_Click", screen, EventArgs.Empty);
+            }
+            Assert.Equal(2.99m, SavedItem("2001")[0].Price);
+        }
+
+        [Fact]
+        public void CountRefusesAnUnknownItemWithoutThePermission()
+        {
+            PocketInventoryDataSet employees = new PocketInventoryDataSet();
+            new EmployeeTableAdapter { Connection = { ConnectionString = Settings.Instance.LocalConnectionString } }.Fill(employees.Employee);
+            Permissions.Instance.LoadPermissions(employees.Employee[1], employees.EmployeePermissions, false);
+            using (CountInventory screen = FormController.Instance.CreateForm<CountInventory>())
+            {
+                Assert.Empty(ProgramTests.ShownWhile(() => Search(screen, "5555")));
+            }
+            Assert.Equal(0, SavedTaking(0).Count);
+            Assert.Equal(0, SavedItem("5555").Count);
+        }
+
+        [Fact]
+        public void AdjustmentIsSavedWithThePickedReason()
+        {
+            Settings.Instance.SpeedScan = true;
+            try
+            {
+                using (AdjustInventory screen = FormController.Instance.CreateForm<AdjustInventory>())
+                {
+                    // The first of the store's reason codes is picked.
+                    Assert.Equal(new[] { "MultipleChoiceScreenWithPaging`1" }, ProgramTests.ShownWhile(
+                        () => Invoke(screen, "AdjustInventory_Load", screen, EventArgs.Empty),
+                        form => Invoke(form, "SelectMenuItem_Click", form, EventArgs.Empty)));
+                    Search(screen, "1001");
+                    Invoke(screen, "SaveMenuItem_Click", screen, EventArgs.Empty);
+                }
+            }
+            finally
+            {
+                Settings.Instance.SpeedScan = false;
+            }
+            PocketInventoryDataSet.Inventory_TakingDataTable saved = SavedTaking(1);
+            Assert.Equal("1001", saved[0].ItemNum);
+            Assert.Equal("Damaged", saved[0].Reason);
+        }
+
         [Fact]
         public void CountSavesTheItemAndItsNewStock()
         {
@@ -51,16 +146,9 @@ namespace PocketInventory.Tests
             {
                 Settings.Instance.SpeedScan = false;
             }
-            PocketInventoryDataSet data = new PocketInventoryDataSet();
-            Inventory_TakingTableAdapter taking = new Inventory_TakingTableAdapter();
-            taking.Connection.ConnectionString = Settings.Instance.LocalConnectionString;
-            taking.FillByEditType(data.Inventory_Taking, 0);
-            Assert.Equal("2001", data.Inventory_Taking[0].ItemNum);
-            Assert.Equal(1, data.Inventory_Taking[0].In_Stock);
-            Mobile_InventoryTableAdapter items = new Mobile_InventoryTableAdapter();
-            items.Connection.ConnectionString = Settings.Instance.LocalConnectionString;
-            items.FillByStoreIDAndItemNum(data.Mobile_Inventory, "1001", "2001");
-            Assert.Equal(1, data.Mobile_Inventory[0].In_Stock);
+            Assert.Equal("2001", SavedTaking(0)[0].ItemNum);
+            Assert.Equal(1, SavedTaking(0)[0].In_Stock);
+            Assert.Equal(1, SavedItem("2001")[0].In_Stock);
         }
     }
 }

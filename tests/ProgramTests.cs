@@ -51,6 +51,15 @@ namespace PocketInventory.Tests
 
         public static List<string> ShownWhile(Action action)
         {
+            return ShownWhile(action, null);
+        }
+
+        /// <summary>
+        /// Runs the action and answers the names of the forms it showed; answer, when given, deals
+        /// with each such form, which is closed otherwise.
+        /// </summary>
+        public static List<string> ShownWhile(Action action, Action<Form> answer)
+        {
             List<string> shown = new List<string>();
             List<Form> before = new List<Form>();
             foreach (Form form in Application.OpenForms) before.Add(form);
@@ -64,7 +73,7 @@ namespace PocketInventory.Tests
                         if (!before.Contains(form))
                         {
                             shown.Add(form.GetType().Name);
-                            form.Close();
+                            if (answer != null) answer(form); else form.Close();
                         }
                     }
                 };
