@@ -127,7 +127,8 @@ namespace belmeTix.Mobile.GUIFramework.Forms
             Receiving,
             ReceivingDamaged,
             DSD,
-            OutOfDate
+            OutOfDate,
+            OutOfStock
         }
 
         private static PromptType GetPromptType(

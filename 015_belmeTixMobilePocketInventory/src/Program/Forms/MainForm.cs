@@ -7,6 +7,8 @@ using belmeTix.Mobile.PocketInventory.EditInventory.Forms;
 using belmeTix.Mobile.PocketInventory.InventoryTaking.AdjustInventory.Forms;
 using belmeTix.Mobile.PocketInventory.InventoryTaking.CountInventory.Forms;
 using belmeTix.Mobile.PocketInventory.PriceCheck.Forms;
+using belmeTix.Mobile.PocketInventory.PurchaseOrders.Forms;
+using belmeTix.Mobile.PocketInventory.PurchaseOrders.Forms.InfoScreens;
 
 namespace belmeTix.Mobile.PocketInventory.Program.Forms
 {
@@ -28,6 +30,10 @@ namespace belmeTix.Mobile.PocketInventory.Program.Forms
             AddScreen<AdjustInventory>("Adjust Inventory");
             AddScreen<EditInventory.Forms.EditInventory>("Edit Inventory");
             AddScreen<PriceCheck.Forms.PriceCheck>("Price Check");
+            AddScreen<CreatePurchaseOrderInfoScreen>("Create PO");
+            AddScreen<SearchPurchaseOrders>("Receive PO");
+            AddScreen<DSDInfoScreen>("DSD Credit");
+            AddScreen<DonationInfoScreen>("Donations");
             Activated += new EventHandler(MainForm_Activated);
             Closed += new EventHandler(MainForm_Closed);
         }

@@ -7,8 +7,6 @@ using log4net ;
 using belmeTix.Mobile.GUIFramework ;
 using belmeTix.Mobile.PocketInventory.InventoryTaking.DonationInventory ;
 
-using Tracer = belmeTix.Mobile.PocketInventory.PocketInventoryTracer ;
-using Settings = belmeTix.Mobile.PocketInventory.PocketInventory ;
 
 namespace belmeTix.Mobile.PocketInventory.PurchaseOrders.Forms
 {

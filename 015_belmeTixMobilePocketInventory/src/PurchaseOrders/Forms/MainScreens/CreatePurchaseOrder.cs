@@ -4,8 +4,6 @@ using belmeTix.Mobile.Common;
 using belmeTix.Mobile.Data;
 using belmeTix.Mobile.Data.Mappers;
 using belmeTix.Mobile.GUIFramework.Forms;
-using belmeTix.Mobile.PocketInventory.Core_POHandling;
-using belmeTix.Mobile.PocketInventory.Core_POHandling.PODistributor;
 
 namespace belmeTix.Mobile.PocketInventory.PurchaseOrders.Forms.MainScreens
 {

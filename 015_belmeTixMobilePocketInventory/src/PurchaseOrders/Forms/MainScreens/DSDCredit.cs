@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using log4net;
 using belmeTix.Mobile.Common;
 using belmeTix.Mobile.Data;
-using belmeTix.Mobile.GUIFramework.Forms.PromptByCaseKeypad;
+using static belmeTix.Mobile.GUIFramework.Forms.PromptByCaseKeypad;
 
 namespace belmeTix.Mobile.PocketInventory.PurchaseOrders.Forms.MainScreens
 {
@@ -44,7 +44,7 @@ namespace belmeTix.Mobile.PocketInventory.PurchaseOrders.Forms.MainScreens
         /// </summary>
         public override PurchaseOrderOperation DefaultOperation
         {
-            get { return PurchaseOrderOperation.Item; }
+            get { return PurchaseOrderOperation.DSD; }
         }
     
         #endregion

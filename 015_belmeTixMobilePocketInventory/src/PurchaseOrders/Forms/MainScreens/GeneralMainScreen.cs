@@ -10,8 +10,7 @@ using belmeTix.Mobile.Data.Builders;
 using belmeTix.Mobile.Enumerations;
 using belmeTix.Mobile.GUIFramework;
 using belmeTix.Mobile.GUIFramework.Forms;
-using belmeTix.Mobile.GUIFramework.Forms.PromptByCaseKeypad;
-using belmeTix.Mobile.PocketInventory.Program.Entities;
+using static belmeTix.Mobile.GUIFramework.Forms.PromptByCaseKeypad;
 using belmeTix.Mobile.PocketInventory.Program.Forms;
 
 namespace belmeTix.Mobile.PocketInventory.PurchaseOrders.Forms.MainScreens
@@ -101,7 +100,7 @@ namespace belmeTix.Mobile.PocketInventory.PurchaseOrders.Forms.MainScreens
         /// </summary>
         public virtual PurchaseOrderOperation DefaultOperation
         {
-            get { return PurchaseOrderOperation.Receive; }
+            get { return PurchaseOrderOperation.Receiving; }
         }
 
         #endregion
@@ -589,7 +588,7 @@ namespace belmeTix.Mobile.PocketInventory.PurchaseOrders.Forms.MainScreens
             // Choosing unit counting writes NumberPerCase = 0 to the row. It happens here, before
             // the caller validates the quantity, so it stays on the row even if the quantity is
             // later refused.
-            if (result.CountMethod == CountMethod.Unit)
+            if (result.CountMethod == CountMethod.ByItem)
             {
                 detailsRow.BeginEdit();
                 detailsRow.NumberPerCase = 0;
@@ -631,7 +630,7 @@ namespace belmeTix.Mobile.PocketInventory.PurchaseOrders.Forms.MainScreens
             // prompt for the information
             PromptResult prResult = PromptByCaseKeypad.PromptQuantityForPO(detailsRow.Quan_Damaged,
                         detailsRow.NumberPerCase,
-                        PurchaseOrderOperation.Damaged,
+                        PurchaseOrderOperation.ReceivingDamaged,
                         inventoryItem,
                         "",
                         "Quantity Damaged",
@@ -664,7 +663,7 @@ namespace belmeTix.Mobile.PocketInventory.PurchaseOrders.Forms.MainScreens
                 detailsRow.Quan_OutOfDate = 0;
             PromptResult prResult = PromptByCaseKeypad.PromptQuantityForPO(detailsRow.Quan_OutOfDate,
                         detailsRow.NumberPerCase,
-                        PurchaseOrderOperation.Damaged,
+                        PurchaseOrderOperation.ReceivingDamaged,
                         inventoryItem,
                         "",
                         "Quantity Out Of Date",
@@ -1023,8 +1022,11 @@ namespace belmeTix.Mobile.PocketInventory.PurchaseOrders.Forms.MainScreens
                     try
                     {
                         // The current row is flagged as changed. With an empty grid,
-                        // CurrentDetailsRow throws, and that exception is swallowed on purpose.
-                        this.CurrentDetailsRow.IsChanged = true;
+                        // CurrentDetailsRow throws, and that exception is swallowed on purpose. A
+                        // row already flagged is left alone, since flagging it changes the list
+                        // again.
+                        if (!this.CurrentDetailsRow.IsChanged)
+                            this.CurrentDetailsRow.IsChanged = true;
                     }
                     catch (NullReferenceException)
                     { 

@@ -1,10 +1,10 @@
 #region
 
 using belmeTix.Mobile.Common;
-using belmeTix.Mobile.Common.Enumerations;
+using belmeTix.Mobile.Enumerations;
 using belmeTix.Mobile.Data;
 using belmeTix.Mobile.GUIFramework.Forms;
-using belmeTix.Mobile.GUIFramework.Forms.PromptByCaseKeypad;
+using static belmeTix.Mobile.GUIFramework.Forms.PromptByCaseKeypad;
 using log4net;
 using System;
 using System.Data;
@@ -32,7 +32,7 @@ namespace belmeTix.Mobile.PocketInventory.PurchaseOrders.Forms.MainScreens
 
         public override PurchaseOrderOperation DefaultOperation
         {
-            get { return PurchaseOrderOperation.Received; }
+            get { return PurchaseOrderOperation.Receiving; }
         }
 
         protected override void ChangeQuantity(PocketInventoryDataSet.Mobile_PO_DetailsRow detailsRow,
@@ -60,7 +60,7 @@ namespace belmeTix.Mobile.PocketInventory.PurchaseOrders.Forms.MainScreens
 
                 // Orders check only the out-of-date count, and only with the setting on: with 3
                 // out of date, entering 2 is rejected.
-                if (PurchaseOrderRow.POType == PurchaseOrderType.Order)
+                if (PurchaseOrderRow.POType == (int)PurchaseOrderTypes.Normal)
                 {
                         if (Settings.Instance.PromptForOutOfDateInPO &&
                             quantity < detailsRow.Quan_OutOfDate)
@@ -69,7 +69,7 @@ namespace belmeTix.Mobile.PocketInventory.PurchaseOrders.Forms.MainScreens
                                 "The Quantity Ordered cannot be less than Out Of Date Quantity");
                         }
                 }
-                else if (PurchaseOrderRow.POType == PurchaseOrderType.Receive)
+                else if (PurchaseOrderRow.POType == (int)PurchaseOrderTypes.ReturnToVendor)
                 {
                     // Receipts must cover damaged plus out-of-date either way; the setting only
                     // picks the message. With 2 damaged and 3 out of date, 5 is the least
