@@ -23,7 +23,7 @@ namespace PocketInventory.Tests
             Ioc.Container = new StandardKernel(new StandardModule());
         }
 
-        private static void Search(Form screen, string itemNumber)
+        public static void Search(Form screen, string itemNumber)
         {
             ((TextBox)screen.GetType().GetField("SearchText", BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.FlattenHierarchy).GetValue(screen)).Text = itemNumber;
             Invoke(screen, "SearchButtonClicked");
@@ -39,7 +39,7 @@ namespace PocketInventory.Tests
             throw new MissingMethodException(method);
         }
 
-        private static object Field(object target, string name)
+        public static object Field(object target, string name)
         {
             for (Type type = target.GetType(); type != null; type = type.BaseType)
             {

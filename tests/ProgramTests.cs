@@ -62,6 +62,7 @@ namespace PocketInventory.Tests
         {
             List<string> shown = new List<string>();
             List<Form> before = new List<Form>();
+            List<Form> handled = new List<Form>();
             foreach (Form form in Application.OpenForms) before.Add(form);
             using (Timer timer = new Timer())
             {
@@ -70,8 +71,9 @@ namespace PocketInventory.Tests
                 {
                     foreach (Form form in new List<Form>(GetOpenForms()))
                     {
-                        if (!before.Contains(form))
+                        if (!before.Contains(form) && !handled.Contains(form))
                         {
+                            handled.Add(form);
                             shown.Add(form.GetType().Name);
                             if (answer != null) answer(form); else form.Close();
                         }
