@@ -12,6 +12,14 @@ namespace PocketInventory.Tests
     {
         public static string Create()
         {
+            string path = CreateFile();
+            Settings.Instance.LocalDataSource = path;
+            return path;
+        }
+
+        /// <summary>A database made from the shipped script, which nothing points at yet.</summary>
+        public static string CreateFile()
+        {
             // Settings keeps its own files in the program's folder, which the code names in two
             // spellings; the install step links the second to the first.
             Directory.CreateDirectory("/Program Files/PocketInventory");
@@ -29,7 +37,6 @@ namespace PocketInventory.Tests
                     command.ExecuteNonQuery();
                 }
             }
-            Settings.Instance.LocalDataSource = path;
             return path;
         }
     }

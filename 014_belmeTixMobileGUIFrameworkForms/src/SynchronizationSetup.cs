@@ -28,5 +28,34 @@ namespace belmeTix.Mobile.Synchronization
             get { return cancelSynchronization; }
             set { cancelSynchronization = value; }
         }
+
+        /// <summary>
+        /// Runs the synchronization unless a screen cancels it while it starts; answers whether it
+        /// ran. The screens are told it ended either way, and an error is passed on.
+        /// </summary>
+        public bool Synchronize(SynchronizationMethod synchronize)
+        {
+            CancelSynchronization = false;
+            if (SynchronizationStarted != null)
+            {
+                SynchronizationStarted(this, EventArgs.Empty);
+            }
+            try
+            {
+                if (CancelSynchronization)
+                {
+                    return false;
+                }
+                synchronize();
+                return true;
+            }
+            finally
+            {
+                if (SynchronizationEnded != null)
+                {
+                    SynchronizationEnded(this, EventArgs.Empty);
+                }
+            }
+        }
     }
 }

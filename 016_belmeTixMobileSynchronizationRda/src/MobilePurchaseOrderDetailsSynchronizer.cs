@@ -4,9 +4,7 @@ using System.Linq;
 using System.Text;
 using log4net;
 using belmeTix.Mobile.Data;
-using belmeTix.Mobile.Data.PCServ;
 using belmeTix.Mobile.Common;
-using belmeTix.Mobile.Data.PcamMobile;
 using Common = belmeTix.Mobile.Common;
 
 

@@ -4,10 +4,8 @@ using System.Linq;
 using System.Text;
 using log4net;
 using belmeTix.Mobile.Data;
-using belmeTix.Mobile.Data.PCServ;
 using belmeTix.Mobile.Common;
 using System;
-using belmeTix.Mobile.Data.PcamMobile;
 using Common = belmeTix.Mobile.Common;
 
 namespace belmeTix.Mobile.Synchronization.Rda.Synchronizers {

@@ -3,9 +3,6 @@ using System.Data.SqlServerCe;
 using System.Text;
 using log4net;
 using belmeTix.Mobile.Common;
-using belmeTix.Mobile.Data.Datasets;
-using belmeTix.Mobile.Data.PcamMobile;
-using belmeTix.Mobile.Data.PCServ;
 using Common = belmeTix.Mobile.Common;
 
 namespace belmeTix.Mobile.Synchronization.Rda.Synchronizers {

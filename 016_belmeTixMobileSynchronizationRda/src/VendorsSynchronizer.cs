@@ -2,8 +2,6 @@ using System.Data.SqlClient;
 using System.Data.SqlServerCe;
 using log4net;
 using belmeTix.Mobile.Common;
-using belmeTix.Mobile.Data.PcamMobile;
-using belmeTix.Mobile.Data.PCServ;
 using Common = belmeTix.Mobile.Common;
 
 namespace belmeTix.Mobile.Synchronization.Rda.Synchronizers {

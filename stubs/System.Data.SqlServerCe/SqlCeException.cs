@@ -13,11 +13,13 @@ namespace System.Data.SqlServerCe
 
         public SqlCeException(string message, int nativeError) : base(message)
         {
+            HResult = -2147467259;
             errors.Add(new SqlCeError(message, nativeError));
         }
 
         public SqlCeException(string message, Exception innerException) : base(message, innerException)
         {
+            HResult = -2147467259;
             errors.Add(new SqlCeError(message, 0));
         }
 

@@ -9,6 +9,8 @@ using belmeTix.Mobile.PocketInventory.InventoryTaking.CountInventory.Forms;
 using belmeTix.Mobile.PocketInventory.PriceCheck.Forms;
 using belmeTix.Mobile.PocketInventory.PurchaseOrders.Forms;
 using belmeTix.Mobile.PocketInventory.PurchaseOrders.Forms.InfoScreens;
+using belmeTix.Mobile.Synchronization;
+using belmeTix.Mobile.Synchronization.Rda.Controllers;
 
 namespace belmeTix.Mobile.PocketInventory.Program.Forms
 {
@@ -34,6 +36,7 @@ namespace belmeTix.Mobile.PocketInventory.Program.Forms
             AddScreen<SearchPurchaseOrders>("Receive PO");
             AddScreen<DSDInfoScreen>("DSD Credit");
             AddScreen<DonationInfoScreen>("Donations");
+            menuMenuItem.MenuItems.Add(new MenuItem("Synchronize", new EventHandler(SynchronizeMenuItem_Click)));
             Activated += new EventHandler(MainForm_Activated);
             Closed += new EventHandler(MainForm_Closed);
         }
@@ -56,6 +59,30 @@ namespace belmeTix.Mobile.PocketInventory.Program.Forms
                 MessageBox.Show(ex.Message);
             }
             SetUserOnMenuScreen(true);
+        }
+
+        /// <summary>
+        /// Pushes the device's changes to the store and pulls the store's data, then says how it
+        /// went.
+        /// </summary>
+        private void SynchronizeMenuItem_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                Cursor.Current = Cursors.WaitCursor;
+                bool synchronized = SynchronizationSetup.Instance.Synchronize(new SynchronizationMethod(SynchronizationController.Instance.Synchronize));
+                Cursor.Current = Cursors.Default;
+                if (synchronized)
+                {
+                    MessageBox.Show("Synchronization finished.");
+                }
+            }
+            catch (Exception ex)
+            {
+                Cursor.Current = Cursors.Default;
+                log.Error("Synchronize", ex);
+                MessageBox.Show("Synchronization failed: " + ex.Message);
+            }
         }
 
         private void MainForm_Activated(object sender, EventArgs e)
