@@ -1,6 +1,7 @@
 #!/bin/sh
 # Makes the local database and its demo copy in /Program Files/PocketInventory from
-# PocketInventory.sql, with this machine's name as the device ID. Existing files are kept.
+# PocketInventory.sql, with this machine's name as the device ID, and puts the department setup
+# (DefaultSetupInfo.xml) beside them. Existing files are kept.
 set -e
 dir="/Program Files/PocketInventory"
 device=$(hostname -s | cut -c1-20)
@@ -12,3 +13,4 @@ for file in PocketInventory.sdf PocketInventory.demo.sdf; do
     sed "s/@DEVICE@/$device/g" "$(dirname "$0")/PocketInventory.sql" | sqlite3 "$dir/$file"
   fi
 done
+[ -f "$dir/DefaultSetupInfo.xml" ] || cp "$(dirname "$0")/DefaultSetupInfo.xml" "$dir/"
