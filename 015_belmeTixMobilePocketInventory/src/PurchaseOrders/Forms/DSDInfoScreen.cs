@@ -1,18 +1,16 @@
-using System;
-using System.Windows.Forms;
-using belmeTix.Mobile.Common;
 using belmeTix.Mobile.Enumerations;
 using belmeTix.Mobile.GUIFramework;
+using belmeTix.Mobile.PocketInventory.PurchaseOrders.Forms.InfoScreens;
 using belmeTix.Mobile.PocketInventory.PurchaseOrders.Forms.MainScreens;
 using log4net;
 
 namespace belmeTix.Mobile.PocketInventory.PurchaseOrders.Forms
 {
     /// <summary>
-    /// Starts a DSD credit, a return to the vendor: takes its vendor and reference, saves it and
-    /// opens the credit's items.
+    /// Starts a DSD credit, a return to the vendor, as a purchase order is started: takes its
+    /// vendor and reference, saves it and opens the credit's items.
     /// </summary>
-    public class DSDInfoScreen : GeneralInfoScreen
+    public class DSDInfoScreen : CreatePurchaseOrderInfoScreen
     {
         protected override ILog CreateLogger()
         {
@@ -25,32 +23,9 @@ namespace belmeTix.Mobile.PocketInventory.PurchaseOrders.Forms
             this.TitleLabel.Text = "DSD Credit";
         }
 
-        protected override void AddItems()
+        protected override GeneralMainScreen CreateMainScreen()
         {
-            try
-            {
-                base.AddItems();
-
-                mobile_PO_SummaryTableAdapter.Connection.ConnectionString = Settings.Instance.LocalConnectionString;
-                mobile_PO_SummaryTableAdapter.Update(pocketInventoryDataSet.Mobile_PO_Summary);
-
-                DSDCredit form = FormController.Instance.CreateForm<DSDCredit>();
-                form.Initialize(this.CurrentPurchaseOrder);
-                form.NumberMapper = CreateItemNumberMapper();
-                FormController.Instance.ShowDialog(form);
-
-                Close();
-            }
-            catch (ArgumentException ae)
-            {
-                log.Error("AddItems", ae);
-                MessageBox.Show(ae.Message);
-            }
-            catch (NullReferenceException nre)
-            {
-                log.Error("AddItems", nre);
-                MessageBox.Show("No DSD Credit is currently selected.");
-            }
+            return FormController.Instance.CreateForm<DSDCredit>();
         }
     }
 }

@@ -41,7 +41,7 @@ namespace belmeTix.Mobile.PocketInventory.PurchaseOrders.Forms.InfoScreens
                 mobile_PO_SummaryTableAdapter.Connection.ConnectionString = Settings.Instance.LocalConnectionString;
                 mobile_PO_SummaryTableAdapter.Update(pocketInventoryDataSet.Mobile_PO_Summary);
 
-                CreatePurchaseOrder form = FormController.Instance.CreateForm<CreatePurchaseOrder>();
+                GeneralMainScreen form = CreateMainScreen();
                 form.Initialize(this.CurrentPurchaseOrder);
                 form.NumberMapper = CreateItemNumberMapper();
                 FormController.Instance.ShowDialog(form);
@@ -62,6 +62,14 @@ namespace belmeTix.Mobile.PocketInventory.PurchaseOrders.Forms.InfoScreens
                 log.Error("AddItems", nre);
                 MessageBox.Show("No Purchase Order is currently selected.");
             }
+        }
+
+        /// <summary>
+        /// The screen that takes the order's items.
+        /// </summary>
+        protected virtual GeneralMainScreen CreateMainScreen()
+        {
+            return FormController.Instance.CreateForm<CreatePurchaseOrder>();
         }
 
         #endregion Protected Methods
