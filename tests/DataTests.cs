@@ -51,10 +51,7 @@ namespace PocketInventory.Tests
         public void PurchaseOrderRoundTripsThroughItsAdapters()
         {
             PocketInventoryDataSet data = new PocketInventoryDataSet();
-            Mobile_InventoryTableAdapter items = new Mobile_InventoryTableAdapter();
-            items.Connection.ConnectionString = connection;
-            items.FillByStoreIDAndItemNum(data.Mobile_Inventory, "1001", "3001");
-            PocketInventoryDataSet.Mobile_InventoryRow beans = data.Mobile_Inventory[0];
+            PocketInventoryDataSet.Mobile_InventoryRow beans = InventoryTests.SavedItem("3001")[0];
             PocketInventoryDataSet.Mobile_PO_SummaryRow order = PurchaseOrderBuilder.Instance.BuildPurchaseOrderRow(data, "100");
             order.Vendor_Number = "V100";
             data.Mobile_PO_Summary.AddMobile_PO_SummaryRow(order);
@@ -122,12 +119,9 @@ namespace PocketInventory.Tests
         [Fact]
         public void FindCostFallsBackToTheItemsOwnCost()
         {
-            PocketInventoryDataSet data = new PocketInventoryDataSet();
-            Mobile_InventoryTableAdapter items = new Mobile_InventoryTableAdapter();
-            items.Connection.ConnectionString = connection;
-            items.FillByStoreIDAndItemNum(data.Mobile_Inventory, "1001", "1001");
-            Assert.Equal(2.00m, PocketInventoryDataSet.FindCost(data.Mobile_Inventory[0], "V200", connection));
-            Assert.Equal(2.10m, PocketInventoryDataSet.FindCost(data.Mobile_Inventory[0], "V100", connection));
+            PocketInventoryDataSet.Mobile_InventoryRow milk = InventoryTests.SavedItem("1001")[0];
+            Assert.Equal(2.00m, PocketInventoryDataSet.FindCost(milk, "V200", connection));
+            Assert.Equal(2.10m, PocketInventoryDataSet.FindCost(milk, "V100", connection));
             Assert.Equal(0, PocketInventoryDataSet.FindNumberOnOrder("1001", "1001", connection));
         }
 

@@ -58,7 +58,7 @@ namespace PocketInventory.Tests
             return data.Inventory_Taking;
         }
 
-        private static PocketInventoryDataSet.Mobile_InventoryDataTable SavedItem(string itemNumber)
+        public static PocketInventoryDataSet.Mobile_InventoryDataTable SavedItem(string itemNumber)
         {
             PocketInventoryDataSet data = new PocketInventoryDataSet();
             Mobile_InventoryTableAdapter items = new Mobile_InventoryTableAdapter();
