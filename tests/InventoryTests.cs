@@ -84,12 +84,13 @@ namespace PocketInventory.Tests
         {
             using (EditInventory screen = FormController.Instance.CreateForm<EditInventory>())
             {
+                screen.Show();
                 Search(screen, "2001");
-                PocketInventoryDataSet data = (PocketInventoryDataSet)Field(screen, "pocketInventoryDataSet");
-                data.Mobile_Inventory.FindByItemNumStore_IDDeviceID("2001", "1001", State.Instance.DeviceName).Price = 2.99m;
-                Invoke(screen, "SaveMenuItem_Click", screen, EventArgs.Empty);
+                ((TabControl)Field(screen, "tabControl1")).SelectedIndex = 2;
+                ((TextBox)Field(screen, "priceTextBox")).Text = "2.79";
+                ProgramTests.ShownWhile(() => Invoke(screen, "SaveMenuItem_Click", screen, EventArgs.Empty));
             }
-            Assert.Equal(2.99m, SavedItem("2001")[0].Price);
+            Assert.Equal(2.79m, SavedItem("2001")[0].Price);
         }
 
         [Fact]

@@ -96,26 +96,30 @@ namespace PocketInventory.Tests
         }
 
         [Fact]
-        public void ReceivedOrderKeepsItsDamagedQuantity()
+        public void ReceivedOrderKeepsEveryLinesQuantities()
         {
             PocketInventoryDataSet.Mobile_PO_SummaryRow order = SavedOrder(false);
             using (CreatePurchaseOrder screen = FormController.Instance.CreateForm<CreatePurchaseOrder>())
             {
                 screen.Initialize(order);
-                Search(screen, "2001", "6");
+                Search(screen, "1001", "6");
+                Search(screen, "2001", "10");
                 InventoryTests.Invoke(screen, "SaveMenuItem_Click", screen, EventArgs.Empty);
             }
             using (ReceivePurchaseOrder screen = FormController.Instance.CreateForm<ReceivePurchaseOrder>())
             {
                 screen.Initialize(order);
                 screen.Show();
-                ProgramTests.ShownWhile(() => InventoryTests.Invoke(screen, "ChangeButton_Click", screen, EventArgs.Empty), Enter("5"));
+                ((DataGrid)InventoryTests.Field(screen, "SearchGrid")).CurrentRowIndex = 1;
+                ProgramTests.ShownWhile(() => InventoryTests.Invoke(screen, "ChangeButton_Click", screen, EventArgs.Empty), Enter("9"));
                 ProgramTests.ShownWhile(() => InventoryTests.Invoke(screen, "DamagedButton_Click", screen, EventArgs.Empty), Enter("1"));
+                Search(screen, "1001", "5");
                 InventoryTests.Invoke(screen, "SaveMenuItem_Click", screen, EventArgs.Empty);
             }
             PocketInventoryDataSet saved = Saved(order.PO_Number);
             Assert.Equal(5, saved.Mobile_PO_Details[0].Quan_Received);
-            Assert.Equal(1, saved.Mobile_PO_Details[0].Quan_Damaged);
+            Assert.Equal(9, saved.Mobile_PO_Details[1].Quan_Received);
+            Assert.Equal(1, saved.Mobile_PO_Details[1].Quan_Damaged);
             Assert.Equal("C", saved.Mobile_PO_Summary[0].Status);
         }
 

@@ -116,9 +116,10 @@ namespace belmeTix.Mobile.PocketInventory.EditInventory.Forms {
              * source being positioned in the correct spot.
              */
             this.mobile_InventoryBindingSource.MoveNext();
+            // MoveNext does not move off the last row, so the current row's edit is ended here.
+            this.mobile_InventoryBindingSource.EndEdit();
             // Update writes every added, modified or deleted row in the dataset to the local
-            // database. It runs after MoveNext so the edit on the current row has already been
-            // committed to its DataRow.
+            // database, the ended edit included.
             this.mobile_InventoryTableAdapter.Update(this.pocketInventoryDataSet);
         }
 

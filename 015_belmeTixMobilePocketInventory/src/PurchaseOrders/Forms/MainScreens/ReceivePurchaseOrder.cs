@@ -1,3 +1,4 @@
+using System.Data;
 using belmeTix.Mobile.Common;
 using belmeTix.Mobile.Data;
 using belmeTix.Mobile.Enumerations;
@@ -28,11 +29,13 @@ namespace belmeTix.Mobile.PocketInventory.PurchaseOrders.Forms.MainScreens
         }
 
         /// <summary>
-        /// The order's first line is the one in front.
+        /// The grid and the header show the order filled by Initialize, and its first line is the one in front.
         /// </summary>
         protected override void OnLoad(System.EventArgs e)
         {
             base.OnLoad(e);
+            GridBindingSource.ResetBindings(false);
+            PurchaseOrderBindingSource.ResetBindings(false);
             GridBindingSource.MoveFirst();
         }
 
@@ -56,6 +59,13 @@ namespace belmeTix.Mobile.PocketInventory.PurchaseOrders.Forms.MainScreens
         {
             base.ApplyQuantity(quantity, newRow);
             newRow.Quan_Received = quantity;
+            // A scanned item's new row takes the ordered quantity of its line, so AddItem merges it
+            // into that line; an item not on the order keeps 0 and is not added.
+            int index = GridBindingSource.Find("ItemNum", newRow.ItemNum);
+            if (newRow.RowState == DataRowState.Detached && index > -1)
+            {
+                newRow.Quan_Ordered = ((PocketInventoryDataSet.Mobile_PO_DetailsRow)((DataRowView)GridBindingSource[index]).Row).Quan_Ordered;
+            }
         }
 
         protected override void ApplyQuantity(PocketInventoryDataSet.Mobile_PO_DetailsRow quantityRow, PocketInventoryDataSet.Mobile_PO_DetailsRow row)
