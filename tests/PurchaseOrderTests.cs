@@ -66,8 +66,8 @@ namespace PocketInventory.Tests
             ProgramTests.ShownWhile(() => InventoryTests.Search(screen, itemNumber), Enter(quantity));
         }
 
-        [Fact]
-        public void CreatedOrderIsSavedWithItsLines()
+        /// <summary>Creates an order on the Create PO screen: 4 of 2001, then 2 of 1001.</summary>
+        private static PocketInventoryDataSet.Mobile_PO_SummaryRow CreatedOrder()
         {
             PocketInventoryDataSet.Mobile_PO_SummaryRow order = SavedOrder(false);
             using (CreatePurchaseOrder screen = FormController.Instance.CreateForm<CreatePurchaseOrder>())
@@ -77,6 +77,13 @@ namespace PocketInventory.Tests
                 Search(screen, "1001", "2");
                 InventoryTests.Invoke(screen, "SaveMenuItem_Click", screen, EventArgs.Empty);
             }
+            return order;
+        }
+
+        [Fact]
+        public void CreatedOrderIsSavedWithItsLines()
+        {
+            PocketInventoryDataSet.Mobile_PO_SummaryRow order = CreatedOrder();
             PocketInventoryDataSet saved = Saved(order.PO_Number);
             Assert.Equal("V100", saved.Mobile_PO_Summary[0].Vendor_Number);
             Assert.Equal(2, saved.Mobile_PO_Details.Count);
@@ -98,27 +105,20 @@ namespace PocketInventory.Tests
         [Fact]
         public void ReceivedOrderKeepsEveryLinesQuantities()
         {
-            PocketInventoryDataSet.Mobile_PO_SummaryRow order = SavedOrder(false);
-            using (CreatePurchaseOrder screen = FormController.Instance.CreateForm<CreatePurchaseOrder>())
-            {
-                screen.Initialize(order);
-                Search(screen, "1001", "6");
-                Search(screen, "2001", "10");
-                InventoryTests.Invoke(screen, "SaveMenuItem_Click", screen, EventArgs.Empty);
-            }
+            PocketInventoryDataSet.Mobile_PO_SummaryRow order = CreatedOrder();
             using (ReceivePurchaseOrder screen = FormController.Instance.CreateForm<ReceivePurchaseOrder>())
             {
                 screen.Initialize(order);
                 screen.Show();
                 ((DataGrid)InventoryTests.Field(screen, "SearchGrid")).CurrentRowIndex = 1;
-                ProgramTests.ShownWhile(() => InventoryTests.Invoke(screen, "ChangeButton_Click", screen, EventArgs.Empty), Enter("9"));
+                ProgramTests.ShownWhile(() => InventoryTests.Invoke(screen, "ChangeButton_Click", screen, EventArgs.Empty), Enter("2"));
                 ProgramTests.ShownWhile(() => InventoryTests.Invoke(screen, "DamagedButton_Click", screen, EventArgs.Empty), Enter("1"));
-                Search(screen, "1001", "5");
+                Search(screen, "2001", "3");
                 InventoryTests.Invoke(screen, "SaveMenuItem_Click", screen, EventArgs.Empty);
             }
             PocketInventoryDataSet saved = Saved(order.PO_Number);
-            Assert.Equal(5, saved.Mobile_PO_Details[0].Quan_Received);
-            Assert.Equal(9, saved.Mobile_PO_Details[1].Quan_Received);
+            Assert.Equal(3, saved.Mobile_PO_Details[0].Quan_Received);
+            Assert.Equal(2, saved.Mobile_PO_Details[1].Quan_Received);
             Assert.Equal(1, saved.Mobile_PO_Details[1].Quan_Damaged);
             Assert.Equal("C", saved.Mobile_PO_Summary[0].Status);
         }

@@ -39,30 +39,14 @@ namespace belmeTix.Mobile.PocketInventory.PurchaseOrders.Forms.MainScreens
             GridBindingSource.MoveFirst();
         }
 
-        /// <summary>
-        /// Counts the received units.
-        /// </summary>
-        public override double TotalItems
-        {
-            get
-            {
-                double totalReceived = 0;
-                foreach (PocketInventoryDataSet.Mobile_PO_DetailsRow detailRow in this.pocketInventoryDataSet.Mobile_PO_Details.Rows)
-                {
-                    totalReceived += detailRow.Quan_Received;
-                }
-                return totalReceived;
-            }
-        }
-
         protected override void ApplyQuantity(double quantity, PocketInventoryDataSet.Mobile_PO_DetailsRow newRow)
         {
             base.ApplyQuantity(quantity, newRow);
             newRow.Quan_Received = quantity;
             // A scanned item's new row takes the ordered quantity of its line, so AddItem merges it
             // into that line; an item not on the order keeps 0 and is not added.
-            int index = GridBindingSource.Find("ItemNum", newRow.ItemNum);
-            if (newRow.RowState == DataRowState.Detached && index > -1)
+            int index = newRow.RowState == DataRowState.Detached ? GridBindingSource.Find("ItemNum", newRow.ItemNum) : -1;
+            if (index > -1)
             {
                 newRow.Quan_Ordered = ((PocketInventoryDataSet.Mobile_PO_DetailsRow)((DataRowView)GridBindingSource[index]).Row).Quan_Ordered;
             }
