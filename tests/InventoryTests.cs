@@ -87,6 +87,7 @@ namespace PocketInventory.Tests
                 screen.Show();
                 Search(screen, "2001");
                 ((TabControl)Field(screen, "tabControl1")).SelectedIndex = 2;
+                ((TextBox)Field(screen, "priceTextBox")).Text = "";
                 ((TextBox)Field(screen, "priceTextBox")).Text = "2.79";
                 ProgramTests.ShownWhile(() => Invoke(screen, "SaveMenuItem_Click", screen, EventArgs.Empty));
             }

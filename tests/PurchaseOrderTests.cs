@@ -66,13 +66,16 @@ namespace PocketInventory.Tests
             ProgramTests.ShownWhile(() => InventoryTests.Search(screen, itemNumber), Enter(quantity));
         }
 
-        /// <summary>Creates an order on the Create PO screen: 4 of 2001, then 2 of 1001.</summary>
-        private static PocketInventoryDataSet.Mobile_PO_SummaryRow CreatedOrder()
+        /// <summary>Creates an order for the vendor on the Create PO screen, which shows that vendor: 4 of 2001, then 2 of 1001 (cases of 4 under V200).</summary>
+        private static PocketInventoryDataSet.Mobile_PO_SummaryRow CreatedOrder(string vendorNumber)
         {
             PocketInventoryDataSet.Mobile_PO_SummaryRow order = SavedOrder(false);
+            order.Vendor_Number = vendorNumber;
             using (CreatePurchaseOrder screen = FormController.Instance.CreateForm<CreatePurchaseOrder>())
             {
                 screen.Initialize(order);
+                screen.Show();
+                Assert.Equal(vendorNumber, ((ComboBox)InventoryTests.Field(screen, "VendorsComboBox")).SelectedValue);
                 Search(screen, "2001", "4");
                 Search(screen, "1001", "2");
                 InventoryTests.Invoke(screen, "SaveMenuItem_Click", screen, EventArgs.Empty);
@@ -83,13 +86,13 @@ namespace PocketInventory.Tests
         [Fact]
         public void CreatedOrderIsSavedWithItsLines()
         {
-            PocketInventoryDataSet.Mobile_PO_SummaryRow order = CreatedOrder();
+            PocketInventoryDataSet.Mobile_PO_SummaryRow order = CreatedOrder("V200");
             PocketInventoryDataSet saved = Saved(order.PO_Number);
-            Assert.Equal("V100", saved.Mobile_PO_Summary[0].Vendor_Number);
+            Assert.Equal("V200", saved.Mobile_PO_Summary[0].Vendor_Number);
             Assert.Equal(2, saved.Mobile_PO_Details.Count);
             Assert.Equal(4, saved.Mobile_PO_Details[0].Quan_Ordered);
             Assert.Equal(1, saved.Mobile_PO_Details[1].LineNum);
-            Assert.Equal(2, saved.Mobile_PO_Details[1].Quan_Ordered);
+            Assert.Equal(8, saved.Mobile_PO_Details[1].Quan_Ordered);
         }
 
         [Fact]
@@ -105,7 +108,7 @@ namespace PocketInventory.Tests
         [Fact]
         public void ReceivedOrderKeepsEveryLinesQuantities()
         {
-            PocketInventoryDataSet.Mobile_PO_SummaryRow order = CreatedOrder();
+            PocketInventoryDataSet.Mobile_PO_SummaryRow order = CreatedOrder("V100");
             using (ReceivePurchaseOrder screen = FormController.Instance.CreateForm<ReceivePurchaseOrder>())
             {
                 screen.Initialize(order);

@@ -253,6 +253,9 @@ namespace belmeTix.Mobile.GUIFramework.Forms
 		private QuickItemAdd(PocketInventoryDataSet pocketInventoryDataSet, PocketInventoryDataSet.Mobile_InventoryRow inventoryItem)
 		{
 			InitializeComponent();
+			// Mono's Binding constructors drop formattingEnabled; without it, text that does not parse throws out of TextChanged.
+			CostTextBox.DataBindings["Text"].FormattingEnabled = true;
+			PriceTextBox.DataBindings["Text"].FormattingEnabled = true;
 
 			// The connection string must be set before the fill. Only departments for the
 			// configured store are loaded, and ClearBeforeFill replaces any rows already in

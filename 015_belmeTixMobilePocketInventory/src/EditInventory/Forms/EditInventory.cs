@@ -43,6 +43,9 @@ namespace belmeTix.Mobile.PocketInventory.EditInventory.Forms {
         /// </summary>
         public EditInventory() {
             InitializeComponent();
+            // Mono's Binding constructors drop formattingEnabled; without it, text that does not parse throws out of TextChanged.
+            foreach (Control box in new Control[] { costTextBox, priceTextBox, retail_PriceTextBox, inv_Num_Barcode_LabelsTextBox })
+                box.DataBindings["Text"].FormattingEnabled = true;
             InitializeAdapter();
             // The mapper resolved here turns a scanned or typed barcode into an inventory row
             // during searches.

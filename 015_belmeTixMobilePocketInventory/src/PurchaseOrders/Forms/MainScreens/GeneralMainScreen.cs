@@ -161,6 +161,16 @@ namespace belmeTix.Mobile.PocketInventory.PurchaseOrders.Forms.MainScreens
             PurchaseOrderBindingSource.Position =
                 PurchaseOrderBindingSource.Find("PO_Number", PurchaseOrderRow.PO_Number);
         }
+
+        /// <summary>
+        /// The grid and the header show the order filled by Initialize.
+        /// </summary>
+        protected override void OnLoad(System.EventArgs e)
+        {
+            base.OnLoad(e);
+            GridBindingSource.ResetBindings(false);
+            PurchaseOrderBindingSource.ResetBindings(false);
+        }
         #endregion
 
         #region Add an item to the list

@@ -29,13 +29,11 @@ namespace belmeTix.Mobile.PocketInventory.PurchaseOrders.Forms.MainScreens
         }
 
         /// <summary>
-        /// The grid and the header show the order filled by Initialize, and its first line is the one in front.
+        /// The order's first line is the one in front.
         /// </summary>
         protected override void OnLoad(System.EventArgs e)
         {
             base.OnLoad(e);
-            GridBindingSource.ResetBindings(false);
-            PurchaseOrderBindingSource.ResetBindings(false);
             GridBindingSource.MoveFirst();
         }
 
