@@ -1,12 +1,14 @@
 using System;
 using System.Data.SqlServerCe;
 using System.IO;
+using System.Threading;
 using belmeTix.Mobile.Common;
 using belmeTix.Mobile.Data;
 using belmeTix.Mobile.Data.Builders;
 using belmeTix.Mobile.Data.PocketInventoryDataSetTableAdapters;
 using belmeTix.Mobile.GUIFramework.Forms;
 using belmeTix.Mobile.Synchronization;
+using belmeTix.Mobile.Synchronization.Rda.Controllers;
 using belmeTix.Mobile.Synchronization.Rda.Synchronizers;
 using Mono.Data.Sqlite;
 using Xunit;
@@ -23,7 +25,7 @@ namespace PocketInventory.Tests
         /// </summary>
         public SynchronizationTests()
         {
-            store = TestDatabase.CreateFile();
+            store = TestDatabase.CreateFile("store.sql");
             Settings.Instance.RemoteServerName = "localhost";
             Settings.Instance.RemoteDatabaseName = store;
             Settings.Instance.LocalDataSource = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".sdf");
@@ -35,10 +37,60 @@ namespace PocketInventory.Tests
 
         private object StoreScalar(string sql)
         {
-            using (SqliteConnection connection = new SqliteConnection("Data Source=" + store))
+            return Scalar(store, sql);
+        }
+
+        private static object Scalar(string file, string sql)
+        {
+            using (SqliteConnection connection = new SqliteConnection("Data Source=" + file))
             {
                 connection.Open();
                 return new SqliteCommand(sql, connection).ExecuteScalar();
+            }
+        }
+
+        /// <summary>
+        /// Menu->Synchronize on a new device, through the store's SQL Server stand-in, and then
+        /// again with a count taken. The setup pull saves the settings, so the program's own
+        /// settings files are put back afterwards.
+        /// </summary>
+        [Fact]
+        public void SynchronizeFillsANewDeviceAndSendsItsCountToTheStore()
+        {
+            string[] settingsFiles = { "/Program Files/PocketInventory/dbconfig.pca", "/Program Files/PocketInventory/appsetings.xml" };
+            byte[][] kept = Array.ConvertAll(settingsFiles, file => File.Exists(file) ? File.ReadAllBytes(file) : null);
+            string setup = "/Program Files/PocketInventory/DefaultSetupInfo.xml";
+            if (!File.Exists(setup))
+            {
+                File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DefaultSetupInfo.xml"), setup);
+            }
+            StoreServer.StoreServer server = new StoreServer.StoreServer(0, store);
+            new Thread(server.Serve) { IsBackground = true }.Start();
+            Settings.Instance.RemoteServerPort = server.Port.ToString();
+            File.Delete(Settings.Instance.LocalDataSource);
+            try
+            {
+                SynchronizationController.Instance.Synchronize();
+                string local = Settings.Instance.LocalDataSource;
+                Assert.Equal("100,200", Scalar(local, "SELECT group_concat(Cashier_ID) FROM Employee"));
+                Assert.Equal(StoreScalar("SELECT COUNT(*) FROM Mobile_Inventory WHERE DeviceID = '" + State.Instance.DeviceName + "'"), Scalar(local, "SELECT COUNT(*) FROM Mobile_Inventory"));
+                Assert.Equal("admin", Settings.Instance.AdminPassword);
+
+                PocketInventoryDataSet data = new PocketInventoryDataSet();
+                data.Inventory_Taking.AddInventory_TakingRow(InventoryTakingRowBuilder.Instance.BuildInventoryTakingRow(data, "1001", 5, 1.20m));
+                Inventory_TakingTableAdapter taking = new Inventory_TakingTableAdapter();
+                taking.Connection.ConnectionString = Settings.Instance.LocalConnectionString;
+                taking.Update(data);
+                SynchronizationController.Instance.Synchronize();
+                Assert.Equal(5.0, StoreScalar("SELECT In_Stock FROM Inventory_Taking WHERE ItemNum = '1001'"));
+            }
+            finally
+            {
+                for (int i = 0; i < settingsFiles.Length; i++)
+                {
+                    if (kept[i] == null) File.Delete(settingsFiles[i]);
+                    else File.WriteAllBytes(settingsFiles[i], kept[i]);
+                }
             }
         }
 

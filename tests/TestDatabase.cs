@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using belmeTix.Mobile.Common;
 using Mono.Data.Sqlite;
 
@@ -17,8 +18,11 @@ namespace PocketInventory.Tests
             return path;
         }
 
-        /// <summary>A database made from the shipped script, which nothing points at yet.</summary>
-        public static string CreateFile()
+        /// <summary>
+        /// A database made from the shipped script and then the other scripts named, which nothing
+        /// points at yet.
+        /// </summary>
+        public static string CreateFile(params string[] moreScripts)
         {
             // Settings keeps its own files in the program's folder, which the code names in two
             // spellings; the install step links the second to the first.
@@ -28,7 +32,11 @@ namespace PocketInventory.Tests
                 new Mono.Unix.UnixSymbolicLinkInfo("/Program Files/pocketinventory").CreateSymbolicLinkTo("PocketInventory");
             }
             string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".sdf");
-            string script = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "PocketInventory.sql"));
+            string script = "";
+            foreach (string name in new[] { "PocketInventory.sql" }.Concat(moreScripts))
+            {
+                script += File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, name));
+            }
             using (SqliteConnection connection = new SqliteConnection("Data Source=" + path))
             {
                 connection.Open();
