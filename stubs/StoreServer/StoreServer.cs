@@ -166,13 +166,13 @@ namespace StoreServer
 
         private static byte[] Done(ushort status, long count)
         {
-            MemoryStream done = new MemoryStream();
-            BinaryWriter writer = new BinaryWriter(done);
-            writer.Write((byte)0xFD);
-            writer.Write(status);
-            writer.Write((ushort)0);
-            writer.Write(count);
-            return done.ToArray();
+            return Bytes(writer =>
+            {
+                writer.Write((byte)0xFD);
+                writer.Write(status);
+                writer.Write((ushort)0);
+                writer.Write(count);
+            });
         }
 
         /// <summary>The command text of an RPC: it follows ALL_HEADERS, whose first DWORD is their length.</summary>
@@ -216,35 +216,35 @@ namespace StoreServer
         /// <summary>One nullable NVARCHAR(4000) column (8000 bytes) with a Latin1 collation.</summary>
         private static byte[] ColumnMetadata(string name)
         {
-            MemoryStream metadata = new MemoryStream();
-            BinaryWriter writer = new BinaryWriter(metadata);
-            writer.Write((byte)0x81);
-            writer.Write((ushort)1);
-            writer.Write(0);
-            writer.Write((ushort)0x0001);
-            writer.Write((byte)0xE7);
-            writer.Write((ushort)8000);
-            writer.Write(new byte[] { 0x09, 0x04, 0xD0, 0x00, 0x34 });
-            WriteByteText(writer, name);
-            return metadata.ToArray();
+            return Bytes(writer =>
+            {
+                writer.Write((byte)0x81);
+                writer.Write((ushort)1);
+                writer.Write(0);
+                writer.Write((ushort)0x0001);
+                writer.Write((byte)0xE7);
+                writer.Write((ushort)8000);
+                writer.Write(new byte[] { 0x09, 0x04, 0xD0, 0x00, 0x34 });
+                WriteByteText(writer, name);
+            });
         }
 
         private static byte[] Row(string value)
         {
-            MemoryStream row = new MemoryStream();
-            BinaryWriter writer = new BinaryWriter(row);
-            writer.Write((byte)0xD1);
-            if (value == null)
+            return Bytes(writer =>
             {
-                writer.Write((ushort)0xFFFF);
-            }
-            else
-            {
-                byte[] text = Encoding.Unicode.GetBytes(value);
-                writer.Write((ushort)text.Length);
-                writer.Write(text);
-            }
-            return row.ToArray();
+                writer.Write((byte)0xD1);
+                if (value == null)
+                {
+                    writer.Write((ushort)0xFFFF);
+                }
+                else
+                {
+                    byte[] text = Encoding.Unicode.GetBytes(value);
+                    writer.Write((ushort)text.Length);
+                    writer.Write(text);
+                }
+            });
         }
 
         /// <summary>An error of class 16, which SqlClient throws as a SqlException with the message.</summary>
@@ -266,14 +266,13 @@ namespace StoreServer
         /// <summary>A token whose body follows its two-byte length.</summary>
         private static byte[] Token(byte type, Action<BinaryWriter> body)
         {
-            MemoryStream content = new MemoryStream();
-            body(new BinaryWriter(content));
-            MemoryStream token = new MemoryStream();
-            BinaryWriter writer = new BinaryWriter(token);
-            writer.Write(type);
-            writer.Write((ushort)content.Length);
-            writer.Write(content.ToArray());
-            return token.ToArray();
+            byte[] content = Bytes(body);
+            return Bytes(writer =>
+            {
+                writer.Write(type);
+                writer.Write((ushort)content.Length);
+                writer.Write(content);
+            });
         }
 
         private static void WriteByteText(BinaryWriter writer, string text)
@@ -284,12 +283,20 @@ namespace StoreServer
 
         private static byte[] Concat(params byte[][] parts)
         {
-            MemoryStream all = new MemoryStream();
-            foreach (byte[] part in parts)
+            return Bytes(writer =>
             {
-                all.Write(part, 0, part.Length);
-            }
-            return all.ToArray();
+                foreach (byte[] part in parts)
+                {
+                    writer.Write(part);
+                }
+            });
+        }
+
+        private static byte[] Bytes(Action<BinaryWriter> write)
+        {
+            MemoryStream bytes = new MemoryStream();
+            write(new BinaryWriter(bytes));
+            return bytes.ToArray();
         }
     }
 }
