@@ -2,9 +2,12 @@ using System;
 using System.Reflection;
 using System.Windows.Forms;
 using belmeTix.Mobile.Common;
+using belmeTix.Mobile.Common.Exceptions;
 using belmeTix.Mobile.Data;
 using belmeTix.Mobile.Data.PocketInventoryDataSetTableAdapters;
 using belmeTix.Mobile.GUIFramework;
+using belmeTix.Mobile.GUIFramework.Forms;
+using belmeTix.Mobile.Synchronization;
 using belmeTix.Mobile.PocketInventory.EditInventory.Forms;
 using belmeTix.Mobile.PocketInventory.InventoryTaking.AdjustInventory.Forms;
 using belmeTix.Mobile.PocketInventory.InventoryTaking.CountInventory.Forms;
@@ -151,6 +154,45 @@ namespace PocketInventory.Tests
             Assert.Equal("2001", SavedTaking(0)[0].ItemNum);
             Assert.Equal(1, SavedTaking(0)[0].In_Stock);
             Assert.Equal(1, SavedItem("2001")[0].In_Stock);
+        }
+
+        [Fact]
+        public void QuickItemAddCancelLeavesTheItemAsItWas()
+        {
+            PocketInventoryDataSet.Mobile_InventoryRow item = SavedItem("2001")[0];
+            Assert.Throws<UserCancelledException>(() => ProgramTests.ShownWhile(() => QuickItemAdd.ShowForm((PocketInventoryDataSet)item.Table.DataSet, item), form =>
+            {
+                TextBox name = (TextBox)Field(form, "ItemNameTextBox");
+                name.Text = "Rye Bread";
+                name.DataBindings["Text"].WriteValue();
+                Invoke(form, "cancelButton_Click", form, EventArgs.Empty);
+            }));
+            item.EndEdit();
+            Assert.Equal("White Bread", item.ItemName);
+        }
+
+        [Fact]
+        public void QuantityKeypadOfTheTabbedGridWritesTheNewQuantity()
+        {
+            using (BarCodeScannerWithTabbedGrid screen = new BarCodeScannerWithTabbedGrid())
+            {
+                ProgramTests.ShownWhile(() => Invoke(screen, "showKeypadButton_Click", Field(screen, "quan_OrderedKeypadButton"), EventArgs.Empty), form =>
+                {
+                    ((TextBox)Field(form, "TheTextBox")).Text = "7";
+                    Invoke(form, "Enter_Click", form, EventArgs.Empty);
+                });
+                Assert.Equal("7", ((TextBox)Field(screen, "quan_OrderedTextBox")).Text);
+            }
+        }
+
+        [Fact]
+        public void ClosedScreenNoLongerListensForSynchronization()
+        {
+            FieldInfo started = typeof(SynchronizationSetup).GetField("SynchronizationStarted", BindingFlags.NonPublic | BindingFlags.Instance);
+            Func<int> listeners = () => started.GetValue(SynchronizationSetup.Instance) == null ? 0 : ((Delegate)started.GetValue(SynchronizationSetup.Instance)).GetInvocationList().Length;
+            int before = listeners();
+            ProgramTests.ShownWhile(() => FormController.Instance.ShowDialog(FormController.Instance.CreateForm<PriceCheck>()));
+            Assert.Equal(before, listeners());
         }
     }
 }

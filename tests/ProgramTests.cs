@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data.SqlServerCe;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
@@ -138,6 +139,85 @@ namespace PocketInventory.Tests
             PocketInventoryDataSet data = new PocketInventoryDataSet();
             Assert.Equal("3001", mapper.MapItemNumberToInventoryItem(data, "012345678905").ItemNum);
             Assert.Throws<ItemNumberNotFoundException>(() => { mapper.MapItemNumberToInventoryItem(data, "9999"); });
+        }
+
+        [Fact]
+        public void FreshChoiceWithoutItsItemIsNotFound()
+        {
+            TestDatabase.Create();
+            using (SqlCeConnection connection = new SqlCeConnection(Settings.Instance.LocalConnectionString))
+            {
+                connection.Open();
+                new SqlCeCommand("INSERT INTO Kit_Index VALUES ('4000', '1001', '4000F', 0, 1, 3, 0.99, 'Fresh Soda')", connection).ExecuteNonQuery();
+            }
+            Settings.Instance.CompanyName = "Flowers Foods";
+            try
+            {
+                IItemNumberMapper mapper = new StandardKernel(new StandardModule()).Get<IItemNumberMapper>();
+                // Fresh, the first choice, builds 4000F, which no item has.
+                Assert.Throws<ItemNumberNotFoundException>(() => ShownWhile(() => mapper.MapItemNumberToInventoryItem(new PocketInventoryDataSet(), "4000"),
+                    form => InventoryTests.Invoke(form, "SelectMenuItem_Click", form, EventArgs.Empty)));
+            }
+            finally
+            {
+                Settings.Instance.CompanyName = "None";
+            }
+        }
+
+        [Fact]
+        public void KeypadsTakeAnEmptyBoxAsZeroOrAsACancel()
+        {
+            Action<Form> enterEmpty = form =>
+            {
+                ((TextBox)InventoryTests.Field(form, "TheTextBox")).Text = "";
+                InventoryTests.Invoke(form, "Enter_Click", form, EventArgs.Empty);
+            };
+            double reference = -1;
+            ShownWhile(() => reference = NumericKeypad.PromptQuantity(5, "", "ReferenceNumber"), enterEmpty);
+            Assert.Equal(0, reference);
+            Assert.Throws<UserCancelledException>(() => ShownWhile(() => belmeTix.Mobile.Controls.NumericKeypad.PromptQuantity(5), enterEmpty));
+        }
+
+        [Fact]
+        public void SettingsFileIsReadWrittenAndPrunedFromItsRoot()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            AppConfigReaderWriter newFile = new AppConfigReaderWriter("new.config", folder);
+            Assert.True(newFile.SetValue("StoreID", "1002"));
+            Assert.Equal("1002", newFile.GetValue("StoreID"));
+
+            new AppConfigReaderWriter("old.config", folder, "//configuration/appSettings").SetValue("IdleLogout", "True");
+            Assert.True(new AppConfigReaderWriter("old.config", folder).removeElement("IdleLogout"));
+            Assert.DoesNotContain("IdleLogout", File.ReadAllText(Path.Combine(folder, "old.config")));
+        }
+
+        /// <summary>
+        /// The first start after an upgrade moves the store connection out of the old config; a
+        /// second start, with no Save between, still has it. The program's files are put back.
+        /// </summary>
+        [Fact]
+        public void UpgradeKeepsTheStoreConnectionWithoutASave()
+        {
+            TestDatabase.Create();
+            string[] files = { Settings.DEFAULT_DATABASE_CONFIG, "/Program Files/PocketInventory/appsetings.xml", "/Program Files/PocketInventory/belmeTix.Mobile.PocketInventory.exe.config" };
+            byte[][] kept = Array.ConvertAll(files, file => File.Exists(file) ? File.ReadAllBytes(file) : null);
+            try
+            {
+                File.Delete(files[0]);
+                File.WriteAllText(files[2], "<configuration><appSettings><add key=\"remoteServerName\" value=\"STORE-PC\" /></appSettings></configuration>");
+                Settings.Instance.LoadData();
+                Settings.Instance.LoadData();
+                Assert.Equal("STORE-PC", Settings.Instance.RemoteServerName);
+            }
+            finally
+            {
+                for (int i = 0; i < files.Length; i++)
+                {
+                    if (kept[i] != null) File.WriteAllBytes(files[i], kept[i]); else File.Delete(files[i]);
+                }
+                Settings.Instance.LoadData();
+            }
         }
 
         [Fact]

@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Windows.Forms;
 using belmeTix.Mobile.Common;
 using belmeTix.Mobile.Data;
@@ -83,6 +84,15 @@ namespace PocketInventory.Tests
             return order;
         }
 
+        /// <summary>The Receive PO screen, shown with the order.</summary>
+        private static ReceivePurchaseOrder ShownReceiveScreen(PocketInventoryDataSet.Mobile_PO_SummaryRow order)
+        {
+            ReceivePurchaseOrder screen = FormController.Instance.CreateForm<ReceivePurchaseOrder>();
+            screen.Initialize(order);
+            screen.Show();
+            return screen;
+        }
+
         [Fact]
         public void CreatedOrderIsSavedWithItsLines()
         {
@@ -109,10 +119,8 @@ namespace PocketInventory.Tests
         public void ReceivedOrderKeepsEveryLinesQuantities()
         {
             PocketInventoryDataSet.Mobile_PO_SummaryRow order = CreatedOrder("V100");
-            using (ReceivePurchaseOrder screen = FormController.Instance.CreateForm<ReceivePurchaseOrder>())
+            using (ReceivePurchaseOrder screen = ShownReceiveScreen(order))
             {
-                screen.Initialize(order);
-                screen.Show();
                 ((DataGrid)InventoryTests.Field(screen, "SearchGrid")).CurrentRowIndex = 1;
                 ProgramTests.ShownWhile(() => InventoryTests.Invoke(screen, "ChangeButton_Click", screen, EventArgs.Empty), Enter("2"));
                 ProgramTests.ShownWhile(() => InventoryTests.Invoke(screen, "DamagedButton_Click", screen, EventArgs.Empty), Enter("1"));
@@ -186,6 +194,83 @@ namespace PocketInventory.Tests
                     Assert.Equal(1, reader.GetDouble(2));
                 }
             }
+        }
+
+        [Fact]
+        public void RemovedOrderLineIsDeletedWhenSaved()
+        {
+            PocketInventoryDataSet.Mobile_PO_SummaryRow order = CreatedOrder("V100");
+            using (ReceivePurchaseOrder screen = ShownReceiveScreen(order))
+            {
+                ProgramTests.ShownWhile(() => InventoryTests.Invoke(screen, "RemoveButton_Click", screen, EventArgs.Empty));
+                ProgramTests.ShownWhile(() => InventoryTests.Invoke(screen, "SaveMenuItem_Click", screen, EventArgs.Empty));
+            }
+            PocketInventoryDataSet saved = Saved(order.PO_Number);
+            Assert.Single(saved.Mobile_PO_Details);
+            Assert.Equal("1001", saved.Mobile_PO_Details[0].ItemNum);
+            Assert.Equal(0, saved.Mobile_PO_Details[0].LineNum);
+        }
+
+        [Fact]
+        public void ReceivingByItemStartsFromTheOrderedItems()
+        {
+            PocketInventoryDataSet.Mobile_PO_SummaryRow order = CreatedOrder("V200");
+            string shown = null;
+            Settings.Instance.PromptNumberOfEachsOrCasesWhenCasePack = true;
+            try
+            {
+                using (ReceivePurchaseOrder screen = ShownReceiveScreen(order))
+                {
+                    ((DataGrid)InventoryTests.Field(screen, "SearchGrid")).CurrentRowIndex = 1;
+                    // "By item" is the first choice; the keypad then starts from the 8 ordered.
+                    ProgramTests.ShownWhile(() => InventoryTests.Invoke(screen, "ChangeButton_Click", screen, EventArgs.Empty), form =>
+                    {
+                        if (form is NumericKeypad) shown = ((TextBox)InventoryTests.Field(form, "TheTextBox")).Text;
+                        if (form is NumericKeypad) Enter("8")(form); else InventoryTests.Invoke(form, "SelectMenuItem_Click", form, EventArgs.Empty);
+                    });
+                }
+            }
+            finally
+            {
+                Settings.Instance.PromptNumberOfEachsOrCasesWhenCasePack = false;
+            }
+            Assert.Equal("8", shown);
+        }
+
+        [Fact]
+        public void OrderScreenStaysOpenWhenItsSaveFails()
+        {
+            PocketInventoryDataSet.Mobile_PO_SummaryRow order = SavedOrder(false);
+            string database = Settings.Instance.LocalDataSource;
+            using (CreatePurchaseOrder screen = FormController.Instance.CreateForm<CreatePurchaseOrder>())
+            {
+                screen.Initialize(order);
+                screen.Show();
+                Search(screen, "2001", "4");
+                // The database goes away, as a storage card taken out, and Yes to saving fails.
+                File.Move(database, database + ".away");
+                ProgramTests.ShownWhile(() => screen.Close(), Answer("Yes"));
+                Assert.True(screen.Visible);
+                File.Move(database + ".away", database);
+                ProgramTests.ShownWhile(() => screen.Close(), Answer("No"));
+            }
+        }
+
+        /// <summary>Clicks the named button of a message box, and closes any other form.</summary>
+        private static Action<Form> Answer(string button)
+        {
+            return form =>
+            {
+                foreach (Control control in form.Controls)
+                {
+                    if (control is Button && control.Text.Replace("&", "") == button)
+                    {
+                        ((Button)control).PerformClick();
+                        return;
+                    }
+                }
+                form.Close();
+            };
         }
     }
 }

@@ -311,8 +311,15 @@ namespace Honeywell.DataCollection.WinCE.Signature
 
 		private void DeleteMemoryBitmap()
 		{		
-			// Only drops the cache. The next OnPaint rebuilds everything from the current
-			// properties and segments.
+			// Releases the cache and the Graphics drawn into it. The next OnPaint rebuilds
+			// everything from the current properties and segments.
+			if( sg != null )
+			{
+				sg.Dispose();
+				sg = null;
+			}
+			if( sigBitmap != null )
+				sigBitmap.Dispose();
 			sigBitmap = null;
 		}
 		
@@ -323,8 +330,7 @@ namespace Honeywell.DataCollection.WinCE.Signature
 			if( sigBitmap != null )
 				return;
 
-			// The old Graphics is bound to the discarded bitmap, so it is released before a new
-			// one is made.
+			// DeleteMemoryBitmap has already released the old Graphics along with its bitmap.
 			if( sg != null )
 				sg.Dispose();
 
@@ -335,6 +341,7 @@ namespace Honeywell.DataCollection.WinCE.Signature
 			// Paint the background head
 			SolidBrush brush = new SolidBrush( this.BackColor );
 			sg.FillRectangle( brush, 0, 0, sigBitmap.Width, sigBitmap.Height );
+			brush.Dispose();
            
 			// Paint the borders
 			if( _BorderWidth > 0 )
@@ -343,6 +350,7 @@ namespace Honeywell.DataCollection.WinCE.Signature
 				// Uses Width-1 and Height-1 because DrawRectangle covers one pixel more than the
 				// given size, which keeps the right and bottom edges inside the bitmap.
 				sg.DrawRectangle( penBorder, 0, 0, this.Size.Width-1, this.Size.Height - 1);
+				penBorder.Dispose();
 			}
 
 			// Paint the Horizontal line
@@ -366,6 +374,7 @@ namespace Honeywell.DataCollection.WinCE.Signature
 					horizLineY = (int)(Height * DEFAULT_HORIZLINE_Y);
 
 				sg.FillRectangle(horizLineBrush, horizLineX, horizLineY, horizLineWidth, horizLineHeight);
+				horizLineBrush.Dispose();
 			}
 
 			// Paint overlay text
@@ -399,6 +408,7 @@ namespace Honeywell.DataCollection.WinCE.Signature
 						break;
 				}	
 				sg.DrawString(_OverlayText, this.Font, brushText, x, y);
+				brushText.Dispose();
 			}
 
 			// The stroke in progress counts as well, so the prompt disappears as soon as the pen
@@ -423,6 +433,7 @@ namespace Honeywell.DataCollection.WinCE.Signature
 					promptY = (int)(Height * DEFAULT_HORIZLINE_Y + DEFAULT_Prompt_MARGIN);
 				}
 				sg.DrawString(_Prompt, _PromptFont, promptBrush, promptX, promptY);
+				promptBrush.Dispose();
 			}
 
 			// Paint the sigSegments
@@ -562,7 +573,9 @@ namespace Honeywell.DataCollection.WinCE.Signature
 			// both fall inside the dirty rectangle.
 			if (last_index > 0) last_index--;
 
-			// Now draw the new segment
+			// Now draw the new segment, into a rebuilt cache if it was released since the last
+			// paint.
+			CreateMemoryBitmap();
 			minY = ((Point)curSegment[last_index]).Y;
 			minX = ((Point)curSegment[last_index]).X;
 			maxX = minX;
@@ -788,7 +801,8 @@ namespace Honeywell.DataCollection.WinCE.Signature
 			{ 
 				_PenColor = value;
 				// The Pen keeps the colour and width it was made with, so a new one is needed for
-				// the change to show.
+				// the change to show; the old one is released.
+				penSig.Dispose();
 				penSig = new Pen( _PenColor , this._PenWidth );
 				this.Refresh();
 			}
@@ -806,6 +820,7 @@ namespace Honeywell.DataCollection.WinCE.Signature
 					throw new SignatureException(SignatureException.SigResult.sigInvalidArgument, "PenWidth Value must be > 0 and <= 20");
 				}
 				_PenWidth = value;
+				penSig.Dispose();
 				penSig = new Pen( _PenColor , this._PenWidth );
 				this.Refresh();
 			}
@@ -949,15 +964,16 @@ namespace Honeywell.DataCollection.WinCE.Signature
 
 			try
 			{
-				// Create the output file.
-				filestream = new FileStream(filename, FileMode.Create, FileAccess.Write);
-
 				// Get the signature in RawData
 				byte[] signature = this.GetRawData();
 
-				// File layout: a 2-byte length followed by the GetRawData bytes. LoadVector reads
-				// the same layout back.
-				Int16 size = (Int16)signature.GetLength(0);
+				// File layout: a 2-byte unsigned length followed by the GetRawData bytes.
+				// LoadVector reads the same layout back. A signature longer than 65535 bytes fails
+				// the save before the file is touched, instead of being cut short.
+				UInt16 size = checked((UInt16)signature.GetLength(0));
+
+				// Create the output file.
+				filestream = new FileStream(filename, FileMode.Create, FileAccess.Write);
 
 				// Write the size of array
 				byte[] _size = BitConverter.GetBytes(size);
@@ -1000,8 +1016,8 @@ namespace Honeywell.DataCollection.WinCE.Signature
 
 				// Read the lenght of the array
 				filestream.Read(a, 0, Marshal.SizeOf((Int16)(32767)));
-				// Reads the 2-byte length in the same byte order that SaveVector wrote it.
-				Int16 size = (Int16)BitConverter.ToInt16(a, 0); 
+				// Reads the 2-byte unsigned length in the same byte order that SaveVector wrote it.
+				UInt16 size = BitConverter.ToUInt16(a, 0);
 
 				// Create the array and read it
 				byte[] b = new byte[size];
@@ -1122,6 +1138,11 @@ namespace Honeywell.DataCollection.WinCE.Signature
 		{
 			if( disposing && components != null )
 				components.Dispose();
+			if( disposing )
+			{
+				DeleteMemoryBitmap();
+				penSig.Dispose();
+			}
 
 			base.Dispose( disposing );
 		}

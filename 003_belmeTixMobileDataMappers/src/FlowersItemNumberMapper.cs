@@ -77,8 +77,12 @@ namespace belmeTix.Mobile.Data.Mappers
             mobile_InventoryTableAdapter.Connection.ConnectionString = Settings.Instance.LocalConnectionString;
             mobile_InventoryTableAdapter.FillByStoreIDAndItemNum(pocketInventoryDataSet.Mobile_Inventory, Settings.Instance.StoreID, barcodeString);
             // Unlike the normal mapper, the chosen item number is not looked up again, so it is
-            // never treated as a choice item itself.
-            return pocketInventoryDataSet.Mobile_Inventory.FindByItemNumStore_IDDeviceID(barcodeString, Settings.Instance.StoreID, device);
+            // never treated as a choice item itself. A number with no row for this store and
+            // device is not found, as in the normal mapper.
+            PocketInventoryDataSet.Mobile_InventoryRow chosenItem = pocketInventoryDataSet.Mobile_Inventory.FindByItemNumStore_IDDeviceID(barcodeString, Settings.Instance.StoreID, device);
+            if (chosenItem == null)
+                throw new ItemNumberNotFoundException("No item with item number " + barcodeString + " was found in the inventory.");
+            return chosenItem;
         }
   
     }

@@ -57,7 +57,7 @@ namespace Honeywell.DataCollection.Decoding
 			// Every field starts at -1 so a value the native call did not fill in can be told
 			// apart from a real one.
 			size = -1 ;
-			engineid = 1;			//IMAGER_NO_ENGINE
+			engineid = -1;			//EngineID.UNKNOWN
 			rows = -1;
 			cols = -1;
 			bitsperpixel = -1;

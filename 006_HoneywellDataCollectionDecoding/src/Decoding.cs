@@ -298,14 +298,19 @@ public abstract class DecodeBase:System.Windows.Forms.TextBox {
 					// changed on the device is kept.
 					if(!File.Exists(filename)) {
 						istream = Assembly.GetExecutingAssembly().GetManifestResourceStream(s);
-						binsize = (int) istream.Length;
-						buff = new Byte[binsize];
-						istream.Read(buff, 0, binsize);
+						FileStream fs = null;
+						// Both streams are closed when the read or write fails as well.
+						try {
+							binsize = (int) istream.Length;
+							buff = new Byte[binsize];
+							istream.Read(buff, 0, binsize);
 
-						FileStream fs = new FileStream(filename, FileMode.Create);
-						fs.Write(buff, 0, binsize);
-						fs.Close();
-						istream.Close();
+							fs = new FileStream(filename, FileMode.Create);
+							fs.Write(buff, 0, binsize);
+						} finally {
+							if (fs != null) fs.Close();
+							istream.Close();
+						}
 					}
 				}
 			}
@@ -443,6 +448,7 @@ public virtual void SaveLastImage(SaveImageFormat imageFormat) {
 		Image lastImage = GetLastImage(ref(errorCode), lAtt);
 		if (lastImage != null) {
 			lastImage.Save(outFilename, fmt);
+			lastImage.Dispose();
 		} else
 			throw new DecodeException(Result.RESULT_ERR_NOIMAGE);
 	} catch (System.IO.IOException e) {

@@ -104,7 +104,7 @@ namespace belmeTix.Mobile.Common {
             path = overridePath + "\\" + docName;
 
         }
-        public AppConfigReaderWriter(string docName, string overridePath) : this(docName, overridePath, "//Configuration") { }
+        public AppConfigReaderWriter(string docName, string overridePath) : this(docName, overridePath, "//configuration") { }
 
         public bool removeElement(string elementKey) {
             try {
@@ -117,7 +117,10 @@ namespace belmeTix.Mobile.Common {
                 if (node == null) {
                     throw new InvalidOperationException("Configuration section not found");
                 }
-                node.RemoveChild(node.SelectSingleNode("//add[@key='" + elementKey + "']"));
+                // The entry may sit below the section node rather than directly in it, so it is
+                // removed from its own parent.
+                XmlNode element = node.SelectSingleNode("//add[@key='" + elementKey + "']");
+                element.ParentNode.RemoveChild(element);
 
                 saveXMLDoc(xmlDoc, path);
                 return true;

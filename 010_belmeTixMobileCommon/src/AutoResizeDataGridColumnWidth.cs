@@ -55,6 +55,7 @@ namespace belmeTix.Mobile.Common
         {
             DataGrid currentGrid = (DataGrid)sender;
             Font dataGridFont = currentGrid.Font;
+            // The bold header font is made for this paint only and released at each exit.
             Font headerFont = GetHeaderFont(dataGridFont);
             IList boundList = null;
             if (currentGrid.DataSource is IList)
@@ -66,7 +67,10 @@ namespace belmeTix.Mobile.Common
                 boundList == null              ||
                 boundList.Count <= 0            ||
                 currentGrid.TableStyles.Count == 0)
+            {
+                headerFont.Dispose();
                 return;
+            }
 
 
             PropertyDescriptorCollection props = TypeDescriptor.GetProperties(boundList[0]);
@@ -125,6 +129,7 @@ namespace belmeTix.Mobile.Common
                     }
                 }
             }
+            headerFont.Dispose();
         }
 
         private bool IsColumnAllowed(string strColumnName)

@@ -55,8 +55,10 @@ namespace belmeTix.Mobile.Common
             }
             catch (Exception ex)
             {
-                // Read failures are logged and swallowed.
+                // Read failures are logged and swallowed, and rows read before the failure are
+                // dropped, so callers get the empty data set.
                 log.Error("LoadDepartmentDataSet", ex);
+                selectedDepartmentsDataSet.Clear();
             }
         }
 
@@ -64,15 +66,18 @@ namespace belmeTix.Mobile.Common
         {
             try
             {
-                // The existing file is removed first so the write replaces it rather than adding
-                // to it.
-                File.Delete(DefaultDepartmentPath);
+                // The new file is written beside the old one, which is replaced only once the write
+                // has succeeded, so a failed write keeps the old settings.
+                selectedDepartmentsDataSet.WriteXml(DefaultDepartmentPath + ".new");
 
-                selectedDepartmentsDataSet.WriteXml(DefaultDepartmentPath);
+                File.Delete(DefaultDepartmentPath);
+                File.Move(DefaultDepartmentPath + ".new", DefaultDepartmentPath);
             }
             catch (Exception ex)
             {
+                // The failure is passed on, so the caller knows the settings were not saved.
                 log.Error("SaveDepartmentDataSet", ex);
+                throw;
             }
         }
     }

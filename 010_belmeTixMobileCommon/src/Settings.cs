@@ -627,7 +627,7 @@ namespace belmeTix.Mobile.Common {
                Dirty = true;
             }
             isIdleLogoutEnabled = value;
-            OnPropertyChanged("IdleLogout");
+            OnPropertyChanged("IsIdleLogoutEnabled");
          }
       }
 
@@ -813,15 +813,16 @@ namespace belmeTix.Mobile.Common {
          appSettings.SetValue("DropFirstDigitUpcA", appConfigReaderWriter.GetValue("DropFirstDigitUpcA").Length > 0 ? bool.Parse(appConfigReaderWriter.GetValue("DropFirstDigitUpcA")).ToString() : false.ToString());
          appSettings.SetValue("DropFirstDigitUpcE0", appConfigReaderWriter.GetValue("DropFirstDigitUpcE0").Length > 0 ? bool.Parse(appConfigReaderWriter.GetValue("DropFirstDigitUpcE0")).ToString() : false.ToString());
          appSettings.SetValue("DropFirstDigitUpcE1", appConfigReaderWriter.GetValue("DropFirstDigitUpcE1").Length > 0 ? bool.Parse(appConfigReaderWriter.GetValue("DropFirstDigitUpcE1")).ToString() : false.ToString());
-         appSettings.SetValue("DropFirstDigitEan8", appConfigReaderWriter.GetValue("DropFirstDigitEan8").Length > 0 ? bool.Parse(appConfigReaderWriter.GetValue("DropFirstDigitEan8")).ToString() : false.ToString());
-         appSettings.SetValue("DropFirstDigitEan13", appConfigReaderWriter.GetValue("DropFirstDigitEan13").Length > 0 ? bool.Parse(appConfigReaderWriter.GetValue("DropFirstDigitEan13")).ToString() : false.ToString());
+         appSettings.SetValue("DropFirstDigitEAN8", appConfigReaderWriter.GetValue("DropFirstDigitEan8").Length > 0 ? bool.Parse(appConfigReaderWriter.GetValue("DropFirstDigitEan8")).ToString() : false.ToString());
+         appSettings.SetValue("DropFirstDigitEAN13", appConfigReaderWriter.GetValue("DropFirstDigitEan13").Length > 0 ? bool.Parse(appConfigReaderWriter.GetValue("DropFirstDigitEan13")).ToString() : false.ToString());
          appSettings.SetValue("useAutoSync", appConfigReaderWriter.GetValue("useAutoSync").Length > 0 ? bool.Parse(appConfigReaderWriter.GetValue("useAutoSync")).ToString() : false.ToString());
          appSettings.SetValue("HasLocalChanges", appConfigReaderWriter.GetValue("HasLocalChanges"));
       }
 
       /// <summary>
       /// Runs only while dbconfig.pca is absent. Each value is read into DatabaseConfig in memory,
-      /// then blanked in the exe.config. dbconfig.pca itself is written only by Save.
+      /// then blanked in the exe.config, and dbconfig.pca is written at once, so the moved values
+      /// are kept even if nothing calls Save.
       /// </summary>
       private void MigrateDatabaseSettings() {
          if (File.Exists(DEFAULT_DATABASE_CONFIG)) {
@@ -841,6 +842,7 @@ namespace belmeTix.Mobile.Common {
          DatabaseConfig.UseWindowsAuthentication = appConfigReaderWriter.GetValue("useWindowsAuthentication").Length > 0 ? bool.Parse(appConfigReaderWriter.GetValue("useWindowsAuthentication")) : false;
          DatabaseConfig.ServerPort = appConfigReaderWriter.GetValue("remoteServerPort");
          appConfigReaderWriter.SetValue("remoteServerPort", "");
+         DatabaseConfig.Save(DEFAULT_DATABASE_CONFIG);
       }
 
       /// <summary>

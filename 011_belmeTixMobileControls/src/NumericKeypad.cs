@@ -68,16 +68,21 @@ namespace belmeTix.Mobile.Controls
 		/// <returns>Returns the quantity, or if the user cancelled throws UserCancelledException</returns>
 		public static double PromptQuantity(double originalQuantity, string topCaption, string label1Caption, string label2Caption)
 		{
-			NumericKeypad numericKeypad = new NumericKeypad(originalQuantity, topCaption, label1Caption, label2Caption);
-			numericKeypad.ShowDialog();
-			// Closing the dialog any way other than the Cancel key leaves cancelled false, so the
-			// typed text is parsed as if Enter had been pressed.
-			if(numericKeypad.cancelled)
-				throw new belmeTix.Mobile.Common.Exceptions.UserCancelledException();
-			// Enter keeps no check on the text, so a lone "-" or ".", an empty box, or a second
-			// point makes double.Parse throw FormatException instead of returning. Parsing uses
-			// the current culture, while the Point key always appends ".".
-			return double.Parse(numericKeypad.TheTextBox.Text);
+			using (NumericKeypad numericKeypad = new NumericKeypad(originalQuantity, topCaption, label1Caption, label2Caption))
+			{
+				numericKeypad.ShowDialog();
+				// Closing the dialog any way other than the Cancel key leaves cancelled false, so the
+				// typed text is parsed as if Enter had been pressed.
+				if(numericKeypad.cancelled)
+					throw new belmeTix.Mobile.Common.Exceptions.UserCancelledException();
+				// Enter keeps no check on the text, so a lone "-" or ".", an empty box, or a second
+				// point is no quantity; it is answered as a cancel. Parsing uses the current
+				// culture, while the Point key always appends ".".
+				double quantity;
+				if(!double.TryParse(numericKeypad.TheTextBox.Text, out quantity))
+					throw new belmeTix.Mobile.Common.Exceptions.UserCancelledException();
+				return quantity;
+			}
 		}
 
 		/// <summary>

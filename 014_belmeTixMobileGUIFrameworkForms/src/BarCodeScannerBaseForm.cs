@@ -102,8 +102,8 @@ namespace belmeTix.Mobile.GUIFramework.Forms
      
       try
       {
-        // Prompt only when the data set holds changes. If the prompt or save throws, Cancel stays
-        // false and the form still closes.
+        // Prompt only when the data set holds changes. If the prompt or save throws, the form
+        // stays open, so the unsaved changes are not lost.
         if (pocketInventoryDataSet.HasChanges())
           e.Cancel = PromptUserToSaveChanges();
       }
@@ -111,6 +111,7 @@ namespace belmeTix.Mobile.GUIFramework.Forms
       {
         log.Error(ex);
         MessageBox.Show(ex.Message);
+        e.Cancel = true;
       }
     }
 

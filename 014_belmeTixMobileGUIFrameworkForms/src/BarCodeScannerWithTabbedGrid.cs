@@ -487,6 +487,9 @@ namespace belmeTix.Mobile.GUIFramework.Forms
                 else if ( sender == quan_DamagedKeypadButton )
                     curTextBox = quan_DamagedTextBox;
 
+                // Removed first, so repeated clicks leave the box with one handler.
+                curTextBox.Validating -= new System.ComponentModel.CancelEventHandler(
+                    this.textBoxToUse_Validating);
                 curTextBox.Validating += new System.ComponentModel.CancelEventHandler(
                     this.textBoxToUse_Validating);
 
@@ -500,6 +503,7 @@ namespace belmeTix.Mobile.GUIFramework.Forms
                         // TheCaption titles the prompt. It is set in InitializeComponent to the
                         // matching label text, for example "Quantity Ordered:".
                         newValue = NumericKeypad.PromptQuantity(curValue, curTextBox.TheCaption, "");
+                        curTextBox.Text = newValue.ToString();
                     }
                     catch (belmeTix.Mobile.Common.Exceptions.UserCancelledException ex)
                     {

@@ -51,6 +51,8 @@ namespace belmeTix.Mobile.GUIFramework.Forms
             topLabel.Text = topCaption;
             Label1.Text = label1Caption;
 
+            Label2.Text = label2Caption;
+
             m_OriginalNumber = originalNumber;
             TheTextBox.Text = originalNumber;
         }
@@ -228,21 +230,26 @@ namespace belmeTix.Mobile.GUIFramework.Forms
 		{
 			caption_field = label1Caption;
 
-			NumericKeypad nk = new NumericKeypad(originalQuantity, topCaption, label1Caption, label2Caption);
-
-			FormController.Instance.ShowDialog(nk);
-
-			if(!nk.cancelled)
+			using (NumericKeypad nk = new NumericKeypad(originalQuantity, topCaption, label1Caption, label2Caption))
 			{
-                // Reference numbers bypass ParseUserNumberEntry, so neither the 99999 cap nor
-                // empty-as-zero applies here, and double.Parse throws on empty or bad text.
-                if (caption_field == "ReferenceNumber")
-                    return double.Parse(nk.TheTextBox.Text);
-                return ParseUserNumberEntry(nk.TheTextBox.Text);
-			}
-			else
-			{
-				throw new UserCancelledException();
+				FormController.Instance.ShowDialog(nk);
+
+				if(!nk.cancelled)
+				{
+                    // Reference numbers skip the 99999 cap of ParseUserNumberEntry. Text that
+                    // double.Parse refuses still goes through it, so an empty box is zero and bad
+                    // text gives its friendly ArgumentException.
+                    if (caption_field == "ReferenceNumber")
+                    {
+                        double reference;
+                        return double.TryParse(nk.TheTextBox.Text, out reference) ? reference : ParseUserNumberEntry(nk.TheTextBox.Text);
+                    }
+                    return ParseUserNumberEntry(nk.TheTextBox.Text);
+				}
+				else
+				{
+					throw new UserCancelledException();
+				}
 			}
 		}
 
@@ -250,20 +257,21 @@ namespace belmeTix.Mobile.GUIFramework.Forms
         {
             caption_field = label1Caption;
 
-            NumericKeypad nk = new NumericKeypad(originalNumber, topCaption, label1Caption, label2Caption);
-
-            FormController.Instance.ShowDialog(nk);
-
-            if (!nk.cancelled)
+            using (NumericKeypad nk = new NumericKeypad(originalNumber, topCaption, label1Caption, label2Caption))
             {
-                // Only the ReferenceNumber caption returns the typed text. Every other caption
-                // returns an empty string.
-                if (caption_field == "ReferenceNumber")
-                    return nk.TheTextBox.Text;
-            }
-            else
-            {
-                throw new UserCancelledException();
+                FormController.Instance.ShowDialog(nk);
+
+                if (!nk.cancelled)
+                {
+                    // Only the ReferenceNumber caption returns the typed text. Every other caption
+                    // returns an empty string.
+                    if (caption_field == "ReferenceNumber")
+                        return nk.TheTextBox.Text;
+                }
+                else
+                {
+                    throw new UserCancelledException();
+                }
             }
             return "";
         }

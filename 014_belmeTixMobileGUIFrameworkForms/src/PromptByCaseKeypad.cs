@@ -64,18 +64,20 @@ namespace belmeTix.Mobile.GUIFramework.Forms
 
         private static PromptResult PromptQuantityByCase(double originalQuantity, double numberPerCase, PocketInventoryDataSet.Mobile_InventoryRow inventoryItem, string label1Caption, PurchaseOrderOperation purchaseOrderOperation)
         {
-            PromptByCaseKeypad kf = new PromptByCaseKeypad(originalQuantity, numberPerCase, inventoryItem, label1Caption);
-            FormController.Instance.ShowDialog(kf);
-
-            // Cancelling reaches callers as UserCancelledException, not as a result.
-            if (kf.cancelled)
+            using (PromptByCaseKeypad kf = new PromptByCaseKeypad(originalQuantity, numberPerCase, inventoryItem, label1Caption))
             {
-                throw new UserCancelledException();
+                FormController.Instance.ShowDialog(kf);
+
+                // Cancelling reaches callers as UserCancelledException, not as a result.
+                if (kf.cancelled)
+                {
+                    throw new UserCancelledException();
+                }
+                double value = ParseUserNumberEntry(kf.TheTextBox.Text);
+                // The result is always in single items: cases entered times the number per case.
+                // For example, 3 cases of 12 gives 36.
+                return new PromptResult(CountMethod.ByCase, (value * kf.NumberPerCase));
             }
-            double value = ParseUserNumberEntry(kf.TheTextBox.Text);
-            // The result is always in single items: cases entered times the number per case. For
-            // example, 3 cases of 12 gives 36.
-            return new PromptResult(CountMethod.ByCase, (value * kf.NumberPerCase));
         }
 
         public enum PromptType
@@ -99,11 +101,12 @@ namespace belmeTix.Mobile.GUIFramework.Forms
                     else
                     {
                         // A zero number per case means it is unknown, so the user is asked for it
-                        // before the case count.
+                        // before the case count. A known one turns the single-item default into
+                        // cases.
                         if (numberPerCase == 0)
                             return PromptQuantityByCase(defaultQuantity, inventoryItem, label1Caption, purchaseOrderOperation);
                         else
-                            return PromptQuantityByCase(defaultQuantity, numberPerCase, inventoryItem, label1Caption, purchaseOrderOperation);
+                            return PromptQuantityByCase(defaultQuantity / numberPerCase, numberPerCase, inventoryItem, label1Caption, purchaseOrderOperation);
                     }
                 case PromptType.Case:
                     return PromptQuantityByCase(defaultQuantity, numberPerCase, inventoryItem, label1Caption, purchaseOrderOperation);
@@ -202,9 +205,9 @@ namespace belmeTix.Mobile.GUIFramework.Forms
             PromptType promptType = GetPromptType(numberPerCase, purchaseOrderOperation, inventoryItem, vendorNumber);
 
             // The stored quantity is in single items, so it is turned into cases for the default
-            // shown on the keypad. For example, 24 items at 12 per case shows 2. A number per case
-            // of zero leaves it unchanged.
-            if(numberPerCase != 0)
+            // shown on the case keypad. For example, 24 items at 12 per case shows 2. A number per
+            // case of zero leaves it unchanged; when the user is asked, the choice decides.
+            if(numberPerCase != 0 && promptType == PromptType.Case)
                 originalQuantity = originalQuantity / numberPerCase;
 
             return PromptQuantityInternal(promptType, originalQuantity, numberPerCase, inventoryItem, label1Caption, label2Caption, purchaseOrderOperation);

@@ -40,13 +40,15 @@ namespace belmeTix.Mobile.GUIFramework.Forms
 		/// </summary>
 		public static string PromptReferenceNumber()
 		{
-			PromptForReferenceNumber prompt = new PromptForReferenceNumber();
-			FormController.Instance.ShowDialog(prompt);
-			
-			if (prompt.cancelled)
-				throw new UserCancelledException();
+			using (PromptForReferenceNumber prompt = new PromptForReferenceNumber())
+			{
+				FormController.Instance.ShowDialog(prompt);
 
-			return prompt.ReferenceNumberTextBox.Text;
+				if (prompt.cancelled)
+					throw new UserCancelledException();
+
+				return prompt.ReferenceNumberTextBox.Text;
+			}
 		}
 
 		#region Event Handlers

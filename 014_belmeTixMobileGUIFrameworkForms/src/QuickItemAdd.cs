@@ -231,21 +231,26 @@ namespace belmeTix.Mobile.GUIFramework.Forms
 		/// </summary>
 		public static PocketInventoryDataSet.Mobile_InventoryRow ShowForm(PocketInventoryDataSet pocketInventoryDataSet, PocketInventoryDataSet.Mobile_InventoryRow inventoryItem)
 		{
-			QuickItemAdd quickItemAdd = new QuickItemAdd(pocketInventoryDataSet, inventoryItem);
+			using (QuickItemAdd quickItemAdd = new QuickItemAdd(pocketInventoryDataSet, inventoryItem))
+			{
+				FormController.Instance.ShowDialog(quickItemAdd);
 
-			FormController.Instance.ShowDialog(quickItemAdd);
+				// Cancel undoes the bound text box edits already pushed into the row, then throws.
+				// On OK, the department selected in the combo box is copied onto the row, and
+				// EndEdit commits the bound text box edits.
+				if (!quickItemAdd.Successful)
+				{
+					quickItemAdd.mobileInventoryBindingSource.CancelEdit();
+					throw new UserCancelledException();
+				}
 
-			// Cancel throws before anything is written. On OK, the department selected in the
-			// combo box is copied onto the row, and EndEdit commits the bound text box edits.
-			if (!quickItemAdd.Successful)
-				throw new UserCancelledException();
+				((PocketInventoryDataSet.Mobile_InventoryRow)((DataRowView)quickItemAdd.mobileInventoryBindingSource.Current).Row).Dept_ID =
+						((PocketInventoryDataSet.DepartmentsRow)((DataRowView)quickItemAdd.departmentsBindingSource.Current).Row).Dept_ID;
 
-			((PocketInventoryDataSet.Mobile_InventoryRow)((DataRowView)quickItemAdd.mobileInventoryBindingSource.Current).Row).Dept_ID =
-					((PocketInventoryDataSet.DepartmentsRow)((DataRowView)quickItemAdd.departmentsBindingSource.Current).Row).Dept_ID;
+				((DataRowView)quickItemAdd.mobileInventoryBindingSource.Current).Row.EndEdit();
 
-			((DataRowView)quickItemAdd.mobileInventoryBindingSource.Current).Row.EndEdit();
-
-			return (PocketInventoryDataSet.Mobile_InventoryRow)((DataRowView)quickItemAdd.mobileInventoryBindingSource.Current).Row;
+				return (PocketInventoryDataSet.Mobile_InventoryRow)((DataRowView)quickItemAdd.mobileInventoryBindingSource.Current).Row;
+			}
 		}
 		#endregion
 

@@ -20,8 +20,8 @@ namespace belmeTix.Mobile.GUIFramework.Forms
 			log = CreateLogger();
 
 			// Every instance subscribes to the shared synchronization events when it is
-			// constructed. This means any open screen is consulted whenever a synchronization
-			// starts or ends.
+			// constructed, until it is closed. This means any open screen is consulted whenever a
+			// synchronization starts or ends.
 			SynchronizationSetup.Instance.SynchronizationStarted += new EventHandler(Instance_SynchronizationStarted);
 			SynchronizationSetup.Instance.SynchronizationEnded += new EventHandler(Instance_SynchronizationEnded);
 		}
@@ -66,6 +66,17 @@ namespace belmeTix.Mobile.GUIFramework.Forms
                 MessageBox.Show("Automatic synchronization cannot be performed with this screen open.  If you would like to synchronize now, please navigate to the Main Menu and click Menu->Synchronize");
                 SynchronizationSetup.Instance.CancelSynchronization = true;
             }
+		}
+
+		/// <summary>
+		/// A closed screen is not shown again, so it stops listening to the shared events, which
+		/// would otherwise keep it alive.
+		/// </summary>
+		protected override void OnClosed(EventArgs e)
+		{
+			SynchronizationSetup.Instance.SynchronizationStarted -= new EventHandler(Instance_SynchronizationStarted);
+			SynchronizationSetup.Instance.SynchronizationEnded -= new EventHandler(Instance_SynchronizationEnded);
+			base.OnClosed(e);
 		}
 
 		protected virtual void EndSynchronization()

@@ -149,6 +149,10 @@ namespace belmeTix.Mobile.Synchronization.Rda.Synchronizers
                 log.Error("There was a problem pushing the table " + this.TableName);
                 throw;
             }
+            finally
+            {
+                rda.Dispose();
+            }
         }
 
         /// <summary>
@@ -190,6 +194,10 @@ namespace belmeTix.Mobile.Synchronization.Rda.Synchronizers
                 // Unlike Push, "throw e" resets the stack trace to this point.
                 throw e;
             }
+            finally
+            {
+                rda.Dispose();
+            }
         }
 
         /// <summary>
@@ -208,6 +216,7 @@ namespace belmeTix.Mobile.Synchronization.Rda.Synchronizers
             if (null != inner)
             {
                 errorMessage = "Inner Exception: " + inner.ToString();
+                log.Error(errorMessage);
             }
 
             foreach (SqlCeError err in errorCollection)

@@ -116,18 +116,19 @@ namespace belmeTix.Mobile.Synchronization.Rda.Synchronizers
                 {
                     while (rdr.Read())
                     {
-                        SqlCeCommand insertCmd = new SqlCeCommand(insertSql, cn);
-
-                        foreach (string s in columnNames)
+                        using (SqlCeCommand insertCmd = new SqlCeCommand(insertSql, cn))
                         {
-                            // A column missing from the error table makes the insert fail, because
-                            // its parameter is never added.
-                            if (rdr.GetOrdinal(s) != -1)
-                                insertCmd.Parameters.Add("@" + s, rdr.GetValue(rdr.GetOrdinal(s)));
+                            foreach (string s in columnNames)
+                            {
+                                // A column missing from the error table makes the insert fail,
+                                // because its parameter is never added.
+                                if (rdr.GetOrdinal(s) != -1)
+                                    insertCmd.Parameters.Add("@" + s, rdr.GetValue(rdr.GetOrdinal(s)));
 
+                            }
+
+                            insertCmd.ExecuteNonQuery();
                         }
-
-                        insertCmd.ExecuteNonQuery();
                     }
                 }
             }

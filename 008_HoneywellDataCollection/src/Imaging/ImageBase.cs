@@ -86,8 +86,16 @@ namespace Honeywell.DataCollection.Imaging
 			{
 				components.Dispose();
 			}
-			if ( null != trace )
+			// The trace is shared by every control, so only the one that turned it on closes it.
+			if ( null != trace && bTraceMode )
 				trace.Close();
+
+			if ( null != mainGds )
+			{
+				mainGds.ReleaseHdc(mainHdc);
+				mainGds.Dispose();
+				mainGds = null;
+			}
 
 			// Finalization is suppressed only on the explicit Dispose path. The finalizer calls
 			// Dispose(false), which still frees the native image, buffer and DC.
@@ -243,6 +251,10 @@ namespace Honeywell.DataCollection.Imaging
     if ( EnableCapture )
       throw new ImageException(ImgResult.imgErrorAlreadyCapturing);
     
+    // don't copy upon itself
+    if ( hImgSource == hDIB )
+      return;
+
     LastErrorCode = ImageDefs.imgHDIBIsValid(hImgSource);
 
     // do not overwrite image

@@ -27,9 +27,9 @@ namespace Honeywell.DataCollection.Imaging
 			biPlanes		= 1;
 			biBitCount		= 8;
 			biCompression	= 0;
-			// Each row is taken as width bytes at 8 bits per pixel. That matches the DIB stride
-			// only when width is a multiple of 4.
-			biSizeImage		= (uint)(width*height);
+			// Each row is width bytes at 8 bits per pixel, padded to a multiple of 4 as the DIB
+			// stride is.
+			biSizeImage		= (uint)((width+3)/4*4*height);
 			biXPelsPerMeter = 0;
 			biYPelsPerMeter = 0;
 			// 256 palette entries are declared to fill the 8-bit range.
@@ -52,7 +52,7 @@ namespace Honeywell.DataCollection.Imaging
 			rgbBlue		= val;
 			rgbGreen	= val;
 			rgbRed		= val;
-			rgbReserved	= val;
+			rgbReserved	= 0;
 		}
 	}
 
@@ -60,8 +60,9 @@ namespace Honeywell.DataCollection.Imaging
 	internal struct BITMAPINFO
 	{
 		public BITMAPINFOHEADER bmiHeader;
-		public System.IntPtr bmiColors;
+		// The colour table follows the header directly, as native code reads it.
 		[MarshalAs(UnmanagedType.ByValArray, SizeConst=256*4, ArraySubType=UnmanagedType.U1)] public byte[] colors;
+		public System.IntPtr bmiColors;
 
 		public BITMAPINFO(int width, int height, int numColors)
 		{
@@ -72,7 +73,9 @@ namespace Honeywell.DataCollection.Imaging
 			// biSize is reset from the marshalled size, which replaces the fixed 40.
 			bmiHeader.biSize = (uint)Marshal.SizeOf(bmiHeader);
 
-			colors = new byte[numColors*4];
+			// The array always has the 256 entries that the marshalled size fixes; the unused
+			// ones stay 0.
+			colors = new byte[256*4];
 
 			for (int index = 0; index < numColors ; index++)
 			{

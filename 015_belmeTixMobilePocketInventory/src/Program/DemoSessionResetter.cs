@@ -86,14 +86,13 @@ namespace belmeTix.Mobile.PocketInventory.Program
 
         private void Timer_Callback(object state)
         {
-            // Nonzero while a pass runs; a second trigger returns without work.
-            if (resetting != 0)
+            // Nonzero while a pass runs; a second trigger returns without work. The check and the
+            // claim are one step.
+            if (Interlocked.CompareExchange(ref resetting, 1, 0) != 0)
                 return;
 
             try
             {
-               
-                Interlocked.Increment(ref resetting);
                 if (IsReset())
                 {
                     StartTimer();

@@ -68,12 +68,11 @@ namespace belmeTix.Mobile.PocketInventory.Program
                 && Settings.Instance.IsIdleLogoutEnabled)
             {
                 // Prevents a second CloseAll while one is running, such as session end arriving
-                // during an expiry.
-                if (resetting != 0) return;
+                // during an expiry; the check and the claim are one step.
+                if (System.Threading.Interlocked.CompareExchange(ref resetting, 1, 0) != 0) return;
 
                 try
                 {
-                    System.Threading.Interlocked.Increment(ref resetting);
                     StopTimer();
                     FormController.Instance.CloseAll();
                 }

@@ -71,6 +71,7 @@ namespace Honeywell.DataCollection.WinCE.Imaging
 			Rectangle rect = new Rectangle(0, 0, this.Width-1, this.Height-1);
 
 			e.Graphics.DrawRectangle(linePen,rect);
+			linePen.Dispose();
 
 			if (Environment.OSVersion.Platform == PlatformID.WinCE)
 			{
@@ -151,9 +152,9 @@ namespace Honeywell.DataCollection.WinCE.Imaging
 				sizeMode != SizeModeEnum.Zoom)
 			{
 				// The drag is scaled by 100/ZoomValue to convert screen pixels to image pixels.
-				// Dragging right moves the view left.
-				hScrollbar.Value = LastScrollX - (int)( (e.X - LastMouseX) * (100/ZoomValue) );
-				vScrollbar.Value = LastScrollY - (int)( (e.Y - LastMouseY) * (100/ZoomValue) );
+				// Dragging right moves the view left, and stops at the ends of the scroll ranges.
+				hScrollbar.Value = Math.Max(hScrollbar.Minimum, Math.Min(hScrollbar.Maximum, LastScrollX - (int)( (e.X - LastMouseX) * (100/ZoomValue) )));
+				vScrollbar.Value = Math.Max(vScrollbar.Minimum, Math.Min(vScrollbar.Maximum, LastScrollY - (int)( (e.Y - LastMouseY) * (100/ZoomValue) )));
 			}
 		}
 
@@ -244,9 +245,8 @@ namespace Honeywell.DataCollection.WinCE.Imaging
 				{
 					StringBuilder g = new StringBuilder();
 
-					// Each slot is read in full, so any characters after the terminator stay in
-					// the string.
-					for (int ctr = 0; ctr < MAX_PATH*2; ctr += 2)
+					// Each slot is read up to its terminator.
+					for (int ctr = 0; ctr < MAX_PATH*2 && BitConverter.ToChar(lpszProfileList, (index*MAX_PATH*2) + ctr) != '\0'; ctr += 2)
 						g.Append(BitConverter.ToChar(lpszProfileList, (index*MAX_PATH*2) + ctr));
 					pList[index] = g.ToString();
 				}

@@ -30,6 +30,8 @@ namespace MiveRix.Embedded.Hardware
                 private uint m_BeepSuccessFrequency = 2794 ;
                 private byte [] m_BytesFailure ;
                 private byte [] m_BytesSuccess ;
+                private GCHandle m_PinnedFailure ;
+                private GCHandle m_PinnedSuccess ;
                 #endregion
 
                 #region Dll Function Declarations
@@ -190,6 +192,9 @@ namespace MiveRix.Embedded.Hardware
                         {
                                 sysCloseHandle ( oBeeperHandle ) ;
                         }
+
+                        if ( m_PinnedFailure.IsAllocated ) m_PinnedFailure.Free ( ) ;
+                        if ( m_PinnedSuccess.IsAllocated ) m_PinnedSuccess.Free ( ) ;
                 }
                 #endregion
 
@@ -197,13 +202,15 @@ namespace MiveRix.Embedded.Hardware
                 /// <summary>
                 /// Reads the whole stream into the failure buffer and closes it. The stream must
                 /// report its Length, so it has to be seekable. The cast to int limits the read to
-                /// 2 GB.
+                /// 2 GB. The buffer stays pinned until the finalizer, because asynchronous
+                /// playback goes on reading it after PlaySound returns.
                 /// </summary>
                 private void LoadFailureBuffer ( ref Stream oSoundFile )
                 {
                         try
                         {
                                 m_BytesFailure = new byte [ oSoundFile.Length ] ;
+                                m_PinnedFailure = GCHandle.Alloc ( m_BytesFailure , GCHandleType.Pinned ) ;
 
                                 oSoundFile.Read ( m_BytesFailure , 0 , ( int ) oSoundFile.Length ) ;
 
@@ -223,6 +230,7 @@ namespace MiveRix.Embedded.Hardware
                         try
                         {
                                 m_BytesSuccess = new byte [ oSoundFile.Length ] ;
+                                m_PinnedSuccess = GCHandle.Alloc ( m_BytesSuccess , GCHandleType.Pinned ) ;
 
                                 oSoundFile.Read ( m_BytesSuccess , 0 , ( int ) oSoundFile.Length ) ;
 
@@ -252,8 +260,8 @@ namespace MiveRix.Embedded.Hardware
                                                 {
                                                         // SND_MEMORY makes PlaySound treat the byte array as
                                                         // a complete sound image. SND_ASYNC returns at once,
-                                                        // so the array must stay referenced while it plays,
-                                                        // which the fields guarantee.
+                                                        // so the array must stay in place while it plays,
+                                                        // which the pinned handles guarantee.
                                                         sysPlaySoundFromBuffer ( m_BytesFailure , IntPtr.Zero , ( SND_MEMORY | SND_ASYNC ) ) ;
                                                 }
                                                 else

@@ -318,10 +318,13 @@ namespace belmeTix.Mobile.PocketInventory.PurchaseOrders.Forms.MainScreens
         protected virtual void AdjustLineNumbers()
         {
             // Line numbers are reassigned from 0 in table order, so they stay contiguous after a
-            // removal. For example, lines 0, 1 and 2 with line 1 removed become 0 and 1.
+            // removal. For example, lines 0, 1 and 2 with line 1 removed become 0 and 1. A removed
+            // line stays in the table, marked deleted until the save, and keeps its number.
             int lineNumber = 0;
             foreach (PocketInventoryDataSet.Mobile_PO_DetailsRow detailRow in pocketInventoryDataSet.Mobile_PO_Details)
             {
+                if (detailRow.RowState == DataRowState.Deleted)
+                    continue;
                 detailRow.BeginEdit();
                 detailRow.LineNum = lineNumber;
                 detailRow.EndEdit();
@@ -716,7 +719,9 @@ namespace belmeTix.Mobile.PocketInventory.PurchaseOrders.Forms.MainScreens
                 decimal cost =
                     CurrentDetailsRow.CostPer * -1 * Convert.ToDecimal(CurrentDetailsRow.Quan_Ordered);
 
-                pocketInventoryDataSet.Mobile_PO_Details.RemoveMobile_PO_DetailsRow(CurrentDetailsRow);
+                // Marked deleted rather than taken out of the table, so the save deletes a line
+                // that is already in the database.
+                CurrentDetailsRow.Delete();
 
                 AdjustLineNumbers();
 

@@ -412,8 +412,9 @@ namespace Honeywell.DataCollection.WinCE.Decoding
             {
                 return;
             }
-            // The loop uses the byte count from the decoder as the index into the decoded string.
-            for (int i = 0; i < this.pDecodeMsg.nLength; i++)
+            // The loop runs over the decoded characters; under a double-byte code page they are
+            // fewer than the decoder's byte count.
+            for (int i = 0; i < this.pDecodeMsg.pchMessage.Length; i++)
             {
                 if (destination != IntPtr.Zero)
                 {
@@ -559,8 +560,9 @@ namespace Honeywell.DataCollection.WinCE.Decoding
                     trace.WriteLine("<decGetIntellImage()");
                     if (result == Result.RESULT_ERR_BADREGION)
                     {
-                        // A bad region retries without using up an attempt, so this can repeat for
-                        // as long as the decoder reports it.
+                        // A bad region retries, and uses up an attempt, so a region the decoder
+                        // always rejects ends after the five tries.
+                        retries--;
                         continue;
                     }
                     if (result == Result.RESULT_ERR_SMARTIMAGETOOLARGE)
