@@ -330,10 +330,6 @@ namespace Honeywell.DataCollection.WinCE.Signature
 			if( sigBitmap != null )
 				return;
 
-			// DeleteMemoryBitmap has already released the old Graphics along with its bitmap.
-			if( sg != null )
-				sg.Dispose();
-
 			// Create the bitmap
 			sigBitmap = new Bitmap(this.Width, this.Height);
 			sg = Graphics.FromImage(sigBitmap);
