@@ -200,22 +200,19 @@ namespace PocketInventory.Tests
         public void UpgradeKeepsTheStoreConnectionWithoutASave()
         {
             TestDatabase.Create();
-            string[] files = { Settings.DEFAULT_DATABASE_CONFIG, "/Program Files/PocketInventory/appsetings.xml", "/Program Files/PocketInventory/belmeTix.Mobile.PocketInventory.exe.config" };
-            byte[][] kept = Array.ConvertAll(files, file => File.Exists(file) ? File.ReadAllBytes(file) : null);
+            string oldConfig = "/Program Files/PocketInventory/belmeTix.Mobile.PocketInventory.exe.config";
+            Action restoreSettingsFiles = TestDatabase.KeepFiles(Settings.DEFAULT_DATABASE_CONFIG, "/Program Files/PocketInventory/appsetings.xml", oldConfig);
             try
             {
-                File.Delete(files[0]);
-                File.WriteAllText(files[2], "<configuration><appSettings><add key=\"remoteServerName\" value=\"STORE-PC\" /></appSettings></configuration>");
+                File.Delete(Settings.DEFAULT_DATABASE_CONFIG);
+                File.WriteAllText(oldConfig, "<configuration><appSettings><add key=\"remoteServerName\" value=\"STORE-PC\" /></appSettings></configuration>");
                 Settings.Instance.LoadData();
                 Settings.Instance.LoadData();
                 Assert.Equal("STORE-PC", Settings.Instance.RemoteServerName);
             }
             finally
             {
-                for (int i = 0; i < files.Length; i++)
-                {
-                    if (kept[i] != null) File.WriteAllBytes(files[i], kept[i]); else File.Delete(files[i]);
-                }
+                restoreSettingsFiles();
                 Settings.Instance.LoadData();
             }
         }

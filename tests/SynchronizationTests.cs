@@ -57,8 +57,7 @@ namespace PocketInventory.Tests
         [Fact]
         public void SynchronizeFillsANewDeviceAndSendsItsCountToTheStore()
         {
-            string[] settingsFiles = { "/Program Files/PocketInventory/dbconfig.pca", "/Program Files/PocketInventory/appsetings.xml" };
-            byte[][] kept = Array.ConvertAll(settingsFiles, file => File.Exists(file) ? File.ReadAllBytes(file) : null);
+            Action restoreSettingsFiles = TestDatabase.KeepFiles("/Program Files/PocketInventory/dbconfig.pca", "/Program Files/PocketInventory/appsetings.xml");
             string setup = "/Program Files/PocketInventory/DefaultSetupInfo.xml";
             if (!File.Exists(setup))
             {
@@ -86,11 +85,7 @@ namespace PocketInventory.Tests
             }
             finally
             {
-                for (int i = 0; i < settingsFiles.Length; i++)
-                {
-                    if (kept[i] == null) File.Delete(settingsFiles[i]);
-                    else File.WriteAllBytes(settingsFiles[i], kept[i]);
-                }
+                restoreSettingsFiles();
             }
         }
 

@@ -47,5 +47,22 @@ namespace PocketInventory.Tests
             }
             return path;
         }
+
+        /// <summary>
+        /// Keeps the files' bytes and answers what puts them back, deleting those that did not
+        /// exist, so a test that makes the program rewrite its settings files leaves them as found.
+        /// </summary>
+        public static Action KeepFiles(params string[] files)
+        {
+            byte[][] kept = Array.ConvertAll(files, file => File.Exists(file) ? File.ReadAllBytes(file) : null);
+            return () =>
+            {
+                for (int i = 0; i < files.Length; i++)
+                {
+                    if (kept[i] == null) File.Delete(files[i]);
+                    else File.WriteAllBytes(files[i], kept[i]);
+                }
+            };
+        }
     }
 }
