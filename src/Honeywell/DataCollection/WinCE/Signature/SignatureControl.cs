@@ -96,7 +96,7 @@ namespace Honeywell.DataCollection.WinCE.Signature
 		/// default line height.
 		/// </summary>
 		private Point _PromptLocation = new Point(-1, -1);
-		private Font _PromptFont = new System.Drawing.Font("Microsoft Sans Serif", (float)(10), ((System.Drawing.FontStyle)(System.Drawing.FontStyle.Bold | System.Drawing.FontStyle.Italic)));
+		private Font _PromptFont = new System.Drawing.Font("Microsoft Sans Serif", 10F, System.Drawing.FontStyle.Bold | System.Drawing.FontStyle.Italic);
 	
 		private Alignment _OverlayAlignment = Alignment.TopRight;
 		private string _OverlayText = "Sign above the line";
@@ -164,7 +164,7 @@ namespace Honeywell.DataCollection.WinCE.Signature
 				// The buffer size comes from CalcStructSize. An allocation that returns zero is
 				// reported as a SignatureException instead of going on with a null pointer.
 				structPtr = SigCapMemory.AllocHLocal(dwSize);
-				if (structPtr == (IntPtr) 0)
+				if (structPtr == IntPtr.Zero)
 					throw new SignatureException(SignatureException.SigResult.sigMemoryError, "Can't create " + ToString() + ": Insufficient memory");
 				lfHeight = Height; 
 				lfWidth = Width; 
@@ -305,8 +305,7 @@ namespace Honeywell.DataCollection.WinCE.Signature
 		{
 			// Packs the colour with red in the low byte and blue in the high byte for the native
 			// save call. For example, pure red (255,0,0) gives 0x0000FF, which is 255.
-			int RGB = ((color.B<<16)+ (color.G<<8) + (color.R));
-			return RGB;
+			return (color.B<<16) + (color.G<<8) + color.R;
 		}
 
 		private void DeleteMemoryBitmap()
@@ -498,9 +497,7 @@ namespace Honeywell.DataCollection.WinCE.Signature
 
 		private int UnStreamInt(Stream stream)
 		{
-			byte[] array = null;
-
-			array = new byte[Marshal.SizeOf(Int32.MaxValue)];
+			byte[] array = new byte[Marshal.SizeOf(Int32.MaxValue)];
 			stream.Read(array, 0, Marshal.SizeOf(Int32.MaxValue));
 
 			return BitConverter.ToInt32(array, 0);
@@ -1005,22 +1002,22 @@ namespace Honeywell.DataCollection.WinCE.Signature
 			try
 			{
 				// Read the lenght of the array
-				byte[] a = new byte[Marshal.SizeOf((Int16)(32767))];
+				byte[] sizeBytes = new byte[Marshal.SizeOf(Int16.MaxValue)];
 				
 				// Open the file
 				filestream = new FileStream(filename, FileMode.Open, FileAccess.Read);
 
 				// Read the lenght of the array
-				filestream.Read(a, 0, Marshal.SizeOf((Int16)(32767)));
+				filestream.Read(sizeBytes, 0, Marshal.SizeOf(Int16.MaxValue));
 				// Reads the 2-byte unsigned length in the same byte order that SaveVector wrote it.
-				UInt16 size = BitConverter.ToUInt16(a, 0);
+				UInt16 size = BitConverter.ToUInt16(sizeBytes, 0);
 
 				// Create the array and read it
-				byte[] b = new byte[size];
-				filestream.Read(b, 0, size);
+				byte[] signature = new byte[size];
+				filestream.Read(signature, 0, size);
 
 				// pass it to SetRawData
-				result = SetRawData(b);
+				result = SetRawData(signature);
 
 				//Error in SetRawData
 				if (result == false)
