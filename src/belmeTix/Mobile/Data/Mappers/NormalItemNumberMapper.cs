@@ -51,7 +51,7 @@ namespace belmeTix.Mobile.Data.Mappers
                            PocketInventoryDataSet.Mobile_InventoryRow inventoryItem) {
             Kit_IndexTableAdapter tableAdapter = new Kit_IndexTableAdapter();
             tableAdapter.Connection.ConnectionString = Settings.Instance.LocalConnectionString;
-            PocketInventoryDataSet.Kit_IndexDataTable table = tableAdapter.GetDataByPassAlongItemNumber((inventoryItem.ItemNum));
+            PocketInventoryDataSet.Kit_IndexDataTable table = tableAdapter.GetDataByPassAlongItemNumber(inventoryItem.ItemNum);
 
             List<PocketInventoryDataSet.Kit_IndexRow> items = new List<PocketInventoryDataSet.Kit_IndexRow>();
             foreach (PocketInventoryDataSet.Kit_IndexRow item in table.Rows) items.Add(item);
@@ -63,9 +63,9 @@ namespace belmeTix.Mobile.Data.Mappers
             if (items.Count == 1) {
                 return MapItemNumberToInventoryItem(pocketInventoryDataSet, items[0].ItemNum);
             }
-            PocketInventoryDataSet.Kit_IndexRow item2 = MultipleChoiceScreenWithPaging<PocketInventoryDataSet.Kit_IndexRow>.
+            PocketInventoryDataSet.Kit_IndexRow chosenItem = MultipleChoiceScreenWithPaging<PocketInventoryDataSet.Kit_IndexRow>.
                                                             ShowForm("Selection Screen", "Select an item.", items, "Description");
-            return MapItemNumberToInventoryItem(pocketInventoryDataSet, item2.ItemNum);
+            return MapItemNumberToInventoryItem(pocketInventoryDataSet, chosenItem.ItemNum);
         }
     }
 }

@@ -35,7 +35,7 @@ namespace belmeTix.Mobile.Data.Mappers
                 barcodeString = table[0].ItemNum;
             }
             else {
-                List<string> ret = new List<string>();
+                List<string> choices = new List<string>();
                 bool foundClub = false;
                 bool foundFresh = false;
                 bool foundStale = false;
@@ -46,16 +46,16 @@ namespace belmeTix.Mobile.Data.Mappers
                     if(row.ItemNum.ToUpper().EndsWith("F")) foundFresh = true;
                     else if(row.ItemNum.ToUpper().EndsWith("S")) foundStale = true;
                     else if(row.ItemNum.ToUpper().EndsWith("C")) foundClub = true;
-                    else ret.Add(row.ItemNum);
+                    else choices.Add(row.ItemNum);
                 }
                 // Inserting at the front in reverse order leaves the list as Fresh, Stale, Club,
                 // followed by the other members.
-                if (foundClub) ret.Insert(0, "Club");
-                if (foundStale) ret.Insert(0, "Stale");
-                if (foundFresh) ret.Insert(0, "Fresh");
-                string retString = MultipleChoiceScreenWithPaging<string>.
-                    ShowForm("Please make a selection", "Is this item Fresh or Stale?", ret);
-                switch (retString) {
+                if (foundClub) choices.Insert(0, "Club");
+                if (foundStale) choices.Insert(0, "Stale");
+                if (foundFresh) choices.Insert(0, "Fresh");
+                string choice = MultipleChoiceScreenWithPaging<string>.
+                    ShowForm("Please make a selection", "Is this item Fresh or Stale?", choices);
+                switch (choice) {
                     case "Fresh":
                         barcodeString = inventoryItem.ItemNum + "F";
                         break;
@@ -67,7 +67,7 @@ namespace belmeTix.Mobile.Data.Mappers
                         break;
                     default:
                         // Other members are returned by their own item number.
-                        barcodeString = retString;
+                        barcodeString = choice;
                         break;
                 }
             }

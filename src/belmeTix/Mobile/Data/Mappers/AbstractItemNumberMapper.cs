@@ -11,10 +11,6 @@ namespace belmeTix.Mobile.Data.Mappers
     /// vendor part number. Subclasses add handling for choice items on top of the row this returns.
     /// </summary>
     public abstract class AbstractItemNumberMapper : IItemNumberMapper {
-        #region Properties
-
-        #endregion
-
         #region Methods
 
         public virtual PocketInventoryDataSet.Mobile_InventoryRow MapItemNumberToInventoryItem(PocketInventoryDataSet pocketInventoryDataSet, string barcodeNumber) {
@@ -22,7 +18,7 @@ namespace belmeTix.Mobile.Data.Mappers
             // connection setting takes effect on the next lookup.
             mobile_InventoryTableAdapter.Connection.ConnectionString = Settings.Instance.LocalConnectionString;
             mobile_Inventory_SKUSTableAdapter.Connection.ConnectionString = Settings.Instance.LocalConnectionString;
-            if (string.IsNullOrEmpty(barcodeNumber) || barcodeNumber.Length == 0)
+            if (string.IsNullOrEmpty(barcodeNumber))
                 throw new ItemNumberNotFoundException("The item number cannot be empty.");
             // Longer barcodes are rejected before any query runs; 20 is the limit this lookup
             // accepts.
@@ -36,7 +32,7 @@ namespace belmeTix.Mobile.Data.Mappers
                 pocketInventoryDataSet.Mobile_Inventory.FindByItemNumStore_IDDeviceID(barcodeNumber,
                                                                                       Settings.Instance.StoreID, State.Instance.DeviceName);
             if (returnedItem != null) return returnedItem;
-            int recordsAffected = mobile_InventoryTableAdapter.FillByStoreIDAndItemNum(pocketInventoryDataSet.Mobile_Inventory,
+            mobile_InventoryTableAdapter.FillByStoreIDAndItemNum(pocketInventoryDataSet.Mobile_Inventory,
                                                       Settings.Instance.StoreID, barcodeNumber);
 
             // The view filter checks that the fill actually brought in a row for this device,
@@ -55,7 +51,7 @@ namespace belmeTix.Mobile.Data.Mappers
             }
             pocketInventoryDataSet.Mobile_Inventory.DefaultView.RowFilter = "";
             // we didn't find it, so look for an SKU
-            recordsAffected = mobile_Inventory_SKUSTableAdapter.FillByAltSKU(pocketInventoryDataSet.Mobile_Inventory_SKUS, barcodeNumber);
+            int recordsAffected = mobile_Inventory_SKUSTableAdapter.FillByAltSKU(pocketInventoryDataSet.Mobile_Inventory_SKUS, barcodeNumber);
             // Only the first matching SKU row is used when several items share an alternate SKU.
             if (recordsAffected > 0) return MapItemSKUToItem(pocketInventoryDataSet, pocketInventoryDataSet.Mobile_Inventory_SKUS[0]);
 
