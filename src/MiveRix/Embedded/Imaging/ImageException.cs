@@ -98,13 +98,13 @@ namespace MiveRix.Embedded.Imaging
 				Char[] theResultId = new Char[255];
 				// The code returned by the translation call is ignored. The message comes only
 				// from the buffer, whether or not the lookup succeeded.
-				ImageAssembly.ResultCodes ret = hhpdecGetErrorMessage(theResultId, ResultCode);
-				String temp = new String(theResultId);
+				hhpdecGetErrorMessage(theResultId, ResultCode);
+				String resultText = new String(theResultId);
 				// Everything before the first NUL is kept, because the native side writes a
 				// terminated string into a buffer that is otherwise zero-filled. If the buffer is
 				// filled with no NUL, IndexOf returns -1 and Substring throws
 				// ArgumentOutOfRangeException.
-				return temp.Substring(0,temp.IndexOf("\0"));
+				return resultText.Substring(0,resultText.IndexOf("\0"));
 			}
 			catch(Exception)
 			{
