@@ -927,24 +927,24 @@ public virtual void SaveLastImage(SaveImageFormat imageFormat) {
 
 		// Declare local variables.
 		String strString;
-		char[] msgA = new char[128]; 
-		char[] msgB = new char[128]; 
-		char[] msgC = new char[128]; 
-		char[] msgD = new char[128]; 
+		char[] templateBuffer = new char[128]; 
+		char[] groupGBuffer = new char[128]; 
+		char[] groupHBuffer = new char[128]; 
+		char[] checkCharBuffer = new char[128]; 
 
 		trace.WriteLine(">GetSetupOCR()");
 
 		// Four 128-char buffers receive template, group G, group H and check char in that order.
 		// Each is cut at its first NUL below.
-		LastErrorCode = DecodeDefs.decGetSetupOCR(SetupType.ST_CURRENT, ref font, msgA, msgB, msgC, msgD);
+		LastErrorCode = DecodeDefs.decGetSetupOCR(SetupType.ST_CURRENT, ref font, templateBuffer, groupGBuffer, groupHBuffer, checkCharBuffer);
 		// Convert char arrays to srings and return the string value to the caller.
-		strString = new String(msgA);
+		strString = new String(templateBuffer);
 		template = strString.Substring(0, strString.IndexOf('\0'));
-		strString = new String(msgB);
+		strString = new String(groupGBuffer);
 		groupG = strString.Substring(0, strString.IndexOf('\0'));
-		strString = new String(msgC);
+		strString = new String(groupHBuffer);
 		groupH = strString.Substring(0, strString.IndexOf('\0'));
-		strString = new String(msgD);
+		strString = new String(checkCharBuffer);
 		checkChar = strString.Substring(0, strString.IndexOf('\0'));
 		trace.WriteLine("<GetSetupOCR()");
 	}
@@ -1039,10 +1039,10 @@ public virtual void SaveLastImage(SaveImageFormat imageFormat) {
 
 			// Assumes the buffer holds at least cols * rows bytes, one byte per pixel, as
 			// GetImageFromBuffer reads width * height bytes.
-			Image imgTemp = GetImageFromBuffer((int) imgCols, (int) imgRows, uchImgData);
+			Image image = GetImageFromBuffer(imgCols, imgRows, uchImgData);
 			uchImgData = null;
 			trace.WriteLine("<GetLastImage()");                    
-			return imgTemp;
+			return image;
 		}
 
 		catch(System.Exception ex) {

@@ -25,7 +25,6 @@ namespace Honeywell.DataCollection.WinCE.Decoding
         private const int KEYEVENTF_KEYUP = 2;
         private const int KEYEVENTF_SILENT = 4;
         private const int HOTKEY_SCAN = 0xC500;
-        private const int TRIGGER_KEY_NONE = 0;
         private const int MESSAGE_BUFFER_SIZE = 4000;
 
         private static readonly UtilMethods.LedSelect ScanLed = (UtilMethods.LedSelect)0;
@@ -167,7 +166,7 @@ namespace Honeywell.DataCollection.WinCE.Decoding
         {
             // The hotkey only starts a scan when a trigger key is set and still physically down,
             // and no scan is running. This stops repeats while a scan is in progress.
-            if ((int)TriggerKey != TRIGGER_KEY_NONE && TriggerKeyIsDown() && (int)code == HOTKEY_SCAN && !this.m_bScanInProcess)
+            if (TriggerKey != TriggerKeyEnum.TK_NONE && TriggerKeyIsDown() && (int)code == HOTKEY_SCAN && !this.m_bScanInProcess)
             {
                 ScanBarcode();
             }
@@ -315,7 +314,7 @@ namespace Honeywell.DataCollection.WinCE.Decoding
                     // 10 steps. A negative timeout gives zero steps.
                     int count = AimerTimeout / interval;
                     EnableAimer(true);
-                    for (; (TriggerKeyIsDown() || (int)TriggerKey == TRIGGER_KEY_NONE) && count > 0; count--)
+                    for (; (TriggerKeyIsDown() || TriggerKey == TriggerKeyEnum.TK_NONE) && count > 0; count--)
                     {
                         Thread.Sleep(interval);
                     }
@@ -328,7 +327,7 @@ namespace Honeywell.DataCollection.WinCE.Decoding
                 }
                 // With no trigger key set, the loop runs once, or keeps going while continuous
                 // scan is on. With a trigger key, it runs only while the key is held.
-                while (TriggerKeyIsDown() || (int)TriggerKey == TRIGGER_KEY_NONE)
+                while (TriggerKeyIsDown() || TriggerKey == TriggerKeyEnum.TK_NONE)
                 {
                     if (AutoLEDs)
                     {
@@ -379,7 +378,7 @@ namespace Honeywell.DataCollection.WinCE.Decoding
                     int interval = 100;
                     int count = AimerTimeout / interval;
                     EnableAimer(true);
-                    for (; (TriggerKeyIsDown() || (int)TriggerKey == TRIGGER_KEY_NONE) && count > 0; count--)
+                    for (; (TriggerKeyIsDown() || TriggerKey == TriggerKeyEnum.TK_NONE) && count > 0; count--)
                     {
                         Thread.Sleep(interval);
                     }
@@ -581,7 +580,7 @@ namespace Honeywell.DataCollection.WinCE.Decoding
             ProcessDecodeResult(result);
             // Waits for the trigger to be released so the held key does not start a new hotkey
             // scan.
-            while (TriggerKeyIsDown() && (int)TriggerKey != TRIGGER_KEY_NONE)
+            while (TriggerKeyIsDown() && TriggerKey != TriggerKeyEnum.TK_NONE)
             {
                 Thread.Sleep(50);
             }
@@ -623,7 +622,7 @@ namespace Honeywell.DataCollection.WinCE.Decoding
                 {
                     image = null;
                 }
-                while (TriggerKeyIsDown() && (int)TriggerKey != TRIGGER_KEY_NONE)
+                while (TriggerKeyIsDown() && TriggerKey != TriggerKeyEnum.TK_NONE)
                 {
                     Thread.Sleep(50);
                 }
@@ -714,7 +713,7 @@ namespace Honeywell.DataCollection.WinCE.Decoding
                 this.nTriggerKey = value;
                 if (Environment.OSVersion.Platform == PlatformID.WinCE)
                 {
-                    if ((int)this.nTriggerKey != TRIGGER_KEY_NONE && this.bAutoScan)
+                    if (this.nTriggerKey != TriggerKeyEnum.TK_NONE && this.bAutoScan)
                     {
                         // The scan hotkey is registered only when a trigger key is set and
                         // AutoScan is on. Any other combination unregisters it. AutoScan applies
@@ -735,7 +734,7 @@ namespace Honeywell.DataCollection.WinCE.Decoding
                 this.bAutoScan = value;
                 if (Environment.OSVersion.Platform == PlatformID.WinCE)
                 {
-                    if ((int)this.nTriggerKey != TRIGGER_KEY_NONE && this.bAutoScan)
+                    if (this.nTriggerKey != TriggerKeyEnum.TK_NONE && this.bAutoScan)
                     {
                         this.decodeWin.Register((WinAPI.HotkeyID)HOTKEY_SCAN, this.nTriggerKey);
                         return;
