@@ -14,11 +14,11 @@ namespace Honeywell.DataCollection.Imaging
 		private bool bTraceMode = false;
 		private bool bConnected = false;
 
-    private IntPtr workArea       = (IntPtr) 0;
+    private IntPtr workArea       = IntPtr.Zero;
     private string    configFilePath = "/Honeywell/ImagingProfiles.exm";
 		private string    profile        = "Normal";
 
-	  protected IntPtr  hDIB           = (IntPtr) 0;
+	  protected IntPtr  hDIB           = IntPtr.Zero;
 	  protected uint    nBorderWidth   = 1;
     protected ScrollBarsEnum scrollBars = ScrollBarsEnum.Auto;
     protected ImgResult imgResult;
@@ -28,11 +28,11 @@ namespace Honeywell.DataCollection.Imaging
     protected SizeModeEnum sizeMode;
     protected Brush blackBrush = new SolidBrush(Color.Black);
     protected Graphics mainGds;
-    protected IntPtr framebufImage = (IntPtr) 0;
-    protected IntPtr framebufOldImage = (IntPtr) 0;
-    protected IntPtr framebufGdsHdc = (IntPtr) 0;
-    protected IntPtr mainHwnd = (IntPtr) 0;
-    protected IntPtr mainHdc = (IntPtr) 0;
+    protected IntPtr framebufImage = IntPtr.Zero;
+    protected IntPtr framebufOldImage = IntPtr.Zero;
+    protected IntPtr framebufGdsHdc = IntPtr.Zero;
+    protected IntPtr mainHwnd = IntPtr.Zero;
+    protected IntPtr mainHdc = IntPtr.Zero;
 
   //=============================================================================
   public abstract bool EnableCapture
@@ -104,19 +104,19 @@ namespace Honeywell.DataCollection.Imaging
 
     if ( Environment.OSVersion.Platform == PlatformID.WinCE )
     {
-      if ( hDIB != (IntPtr) 0 )
+      if ( hDIB != IntPtr.Zero )
       {
         ImageDefs.imgUnloadHDIB(hDIB);
-        hDIB = (IntPtr) 0;
+        hDIB = IntPtr.Zero;
       }
 
-      if ( workArea != (IntPtr) 0 )
+      if ( workArea != IntPtr.Zero )
       {
         ImageDefs.LocalFree(workArea);
-        workArea = (IntPtr) 0;
+        workArea = IntPtr.Zero;
       }
 
-      if ( framebufGdsHdc != (IntPtr) 0 )
+      if ( framebufGdsHdc != IntPtr.Zero )
         ImageDefs.DeleteDC(framebufGdsHdc);
 
       // The camera is released last, after the native image buffers are freed.
@@ -258,7 +258,7 @@ namespace Honeywell.DataCollection.Imaging
     LastErrorCode = ImageDefs.imgHDIBIsValid(hImgSource);
 
     // do not overwrite image
-    if ( hDIB != (IntPtr) 0 )
+    if ( hDIB != IntPtr.Zero )
       ImageDefs.imgUnloadHDIB(hDIB);
 
     hDIB = ImageDefs.imgCreateCopyHDIB(hImgSource);
@@ -279,7 +279,7 @@ namespace Honeywell.DataCollection.Imaging
     LastErrorCode = ImageDefs.imgHDIBIsValid(hImgSource);
 
     // do not overwrite image
-    if ( hImgDest != (IntPtr) 0 )
+    if ( hImgDest != IntPtr.Zero )
       ImageDefs.imgUnloadHDIB(hImgDest);
 
     hImgDest = ImageDefs.imgCreateCopyHDIB(hImgSource);
@@ -389,9 +389,9 @@ namespace Honeywell.DataCollection.Imaging
   {
     get
     {
-      int iExposurementode = 0;
-      LastErrorCode = ImageDefs.imgGetExposureMode(ref iExposurementode);
-      return (ImgExposureMode) iExposurementode;
+      int exposureMode = 0;
+      LastErrorCode = ImageDefs.imgGetExposureMode(ref exposureMode);
+      return (ImgExposureMode) exposureMode;
     }
 
     set
@@ -444,7 +444,7 @@ namespace Honeywell.DataCollection.Imaging
   //=============================================================================
   public void LoadFile(string sFilename, SaveFormat fileFormat)
   {
-    IntPtr hDIBLoad = (IntPtr) 0;
+    IntPtr hDIBLoad = IntPtr.Zero;
 
     if ( EnableCapture )
       throw new ImageException(ImgResult.imgErrorAlreadyCapturing);
@@ -1043,13 +1043,13 @@ namespace Honeywell.DataCollection.Imaging
     // Reinterprets a double as two 32-bit ints by copying its 8 bytes through native memory. The
     // native gamma call takes the value split into two ints, with element 0 holding the first four
     // bytes.
-    double[] TempDouble = new double[]{ val };
-    int[] TempInt = new int[2];
+    double[] doubleValue = new double[]{ val };
+    int[] intPair = new int[2];
     // workArea holds the 128 bytes allocated in the constructor, and this call needs 8 of them.
     // Off WinCE, workArea stays zero, so this method is only usable on WinCE.
-    Marshal.Copy(TempDouble, 0, (IntPtr)workArea, 1);
-    Marshal.Copy(workArea, TempInt, 0, 2);
-    return TempInt;
+    Marshal.Copy(doubleValue, 0, workArea, 1);
+    Marshal.Copy(workArea, intPair, 0, 2);
+    return intPair;
   }
 
 
@@ -1246,10 +1246,10 @@ namespace Honeywell.DataCollection.Imaging
 
     protected void ClearFramebuffer()
     {
-        IntPtr newBrush = (IntPtr) 0;
-        IntPtr oldBrush = (IntPtr) 0;
-        IntPtr newPen   = (IntPtr) 0;
-        IntPtr oldPen   = (IntPtr) 0;
+        IntPtr newBrush = IntPtr.Zero;
+        IntPtr oldBrush = IntPtr.Zero;
+        IntPtr newPen   = IntPtr.Zero;
+        IntPtr oldPen   = IntPtr.Zero;
 
         // GDI expects a COLORREF laid out as 0x00BBGGRR, which is why the channels are packed in
         // reverse order.
@@ -1266,10 +1266,10 @@ namespace Honeywell.DataCollection.Imaging
         // still selected into a DC cannot be deleted.
         ImageDefs.SelectObject(framebufGdsHdc, oldBrush);
         ImageDefs.DeleteObject(newBrush);
-        newBrush = (IntPtr) 0;
+        newBrush = IntPtr.Zero;
         ImageDefs.SelectObject(framebufGdsHdc, oldPen);
         ImageDefs.DeleteObject(newPen);
-        newPen = (IntPtr) 0;
+        newPen = IntPtr.Zero;
     }
   }
 }

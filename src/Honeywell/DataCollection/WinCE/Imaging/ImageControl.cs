@@ -17,7 +17,7 @@ namespace Honeywell.DataCollection.WinCE.Imaging
 	{
 		private const int defaultScrollSize = 13;
 		private System.Windows.Forms.Timer dispTimer = new System.Windows.Forms.Timer();
-		public uint keyLatchInv = 750;
+		public uint keyLatchInterval = 750;
 		TriggerKeyEnum nTriggerKey;
 		LocalMsgWindow hotkeyWin;
 		int keyDownTickCount;
@@ -494,17 +494,17 @@ namespace Honeywell.DataCollection.WinCE.Imaging
 						}
 							case WinAPI.HotkeyMod.HKMOD_KEYUP:
 							{
-								// A key held longer than keyLatchInv ms (750 by default) stops
+								// A key held longer than keyLatchInterval ms (750 by default) stops
 								// capture and takes the full image on release. A shorter tap
 								// leaves preview running, so a quick press latches capture on.
-								if ((Environment.TickCount-keyDownTickCount) > keyLatchInv)
+								if ((Environment.TickCount-keyDownTickCount) > keyLatchInterval)
 								{
 									EnableCapture = false;
 								}
 								else
 								{
 									// Clearing the tick count makes the next key-up count from
-									// zero, so the elapsed time always exceeds keyLatchInv and
+									// zero, so the elapsed time always exceeds keyLatchInterval and
 									// that release ends capture.
 									keyDownTickCount = 0;
 								}
