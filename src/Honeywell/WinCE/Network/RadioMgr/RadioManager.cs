@@ -103,10 +103,10 @@ namespace Honeywell.WinCE.Network.RadioMgr
             {
                 // HKLM's value 0x80000002 exceeds int.MaxValue, so the unchecked cast gives a
                 // negative int whose 32-bit pattern is the predefined root handle.
-                IntPtr hkey = new IntPtr(unchecked((int)HKEYS.HKEY_LOCAL_MACHINE));
-                IntPtr hKey = (IntPtr)0;
+                IntPtr rootKey = new IntPtr(unchecked((int)HKEYS.HKEY_LOCAL_MACHINE));
+                IntPtr hKey = IntPtr.Zero;
                 int nDisp = 0;
-                int nRet = RegCreateKeyEx(hkey,
+                int nRet = RegCreateKeyEx(rootKey,
                         path,
                         0,
                         string.Empty,
