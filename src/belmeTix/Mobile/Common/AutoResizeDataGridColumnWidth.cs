@@ -61,7 +61,7 @@ namespace belmeTix.Mobile.Common
             if (currentGrid.DataSource is IList)
                 boundList = (IList)currentGrid.DataSource;
             else if (currentGrid.DataSource is IListSource)
-                boundList = (((IListSource)(currentGrid.DataSource)).GetList());
+                boundList = ((IListSource)currentGrid.DataSource).GetList();
 
             if (currentGrid.IsDisposed          ||
                 boundList == null              ||
@@ -89,33 +89,28 @@ namespace belmeTix.Mobile.Common
                         continue;
 
                     DataGridColumnStyle searchColumn = currentGrid.TableStyles[0].GridColumnStyles[columnName];
-                    int i1 = currentGrid.TableStyles[0].GridColumnStyles.IndexOf(searchColumn);
+                    int columnIndex = currentGrid.TableStyles[0].GridColumnStyles.IndexOf(searchColumn);
                     string maxHeaderText = currentGrid.TableStyles[0].GridColumnStyles[columnName].HeaderText;
-                    SizeF overallImgSize = e.Graphics.MeasureString(maxHeaderText, headerFont);
+                    SizeF widestTextSize = e.Graphics.MeasureString(maxHeaderText, headerFont);
                     int maxColumnTextLength = maxHeaderText.Length;
 
-                    int index = 0;
                     foreach (object item in boundList)
                     {
                         object value = props[i].GetValue(item);
                         string s = (value == null) ? string.Empty : value.ToString().Trim();
                         if (ValueCannotBeLongest(s, maxColumnTextLength))
-                        {
-                            index++;
                             continue;
-                        }
 
-                        SizeF currentColumn = e.Graphics.MeasureString(s, dataGridFont);
-                        if (currentColumn.Width > overallImgSize.Width)
+                        SizeF textSize = e.Graphics.MeasureString(s, dataGridFont);
+                        if (textSize.Width > widestTextSize.Width)
                         {
-                            overallImgSize = currentColumn;
+                            widestTextSize = textSize;
                             maxColumnTextLength = s.Length;
                         }
-                        index++;
                     }
 
-                    int columnwidth = (int)(overallImgSize.Width + 5);
-                    currentGrid.TableStyles[0].GridColumnStyles[i1].Width = columnwidth;
+                    int columnwidth = (int)(widestTextSize.Width + 5);
+                    currentGrid.TableStyles[0].GridColumnStyles[columnIndex].Width = columnwidth;
                     x += columnwidth;
                 }
                 else
@@ -123,9 +118,9 @@ namespace belmeTix.Mobile.Common
                     if (currentGrid.TableStyles[0].GridColumnStyles[columnName] != null)
                     {
                         DataGridColumnStyle searchColumn = currentGrid.TableStyles[0].GridColumnStyles[columnName];
-                        int i1 = currentGrid.TableStyles[0].GridColumnStyles.IndexOf(searchColumn);
-                        if (i1 != -1)
-                            currentGrid.TableStyles[0].GridColumnStyles[i1].Width = -1;
+                        int columnIndex = currentGrid.TableStyles[0].GridColumnStyles.IndexOf(searchColumn);
+                        if (columnIndex != -1)
+                            currentGrid.TableStyles[0].GridColumnStyles[columnIndex].Width = -1;
                     }
                 }
             }
