@@ -46,7 +46,7 @@ namespace belmeTix.Mobile.Data.Builders
 				// Ticks count 100-nanosecond units, so this number rises with creation time.
 				// Detail lines copy it into their own PO_Number.
 				purchaseOrder.PO_Number = DateTime.Now.Ticks;
-				purchaseOrder.POType = 0;
+				purchaseOrder.POType = (int)PurchaseOrderTypes.Normal;
 				purchaseOrder.Print_Notes_On_PO = false;
 				purchaseOrder.Reference = "";
 				purchaseOrder.Ship_Via = "N/A";
@@ -67,12 +67,12 @@ namespace belmeTix.Mobile.Data.Builders
 		}
 		
 		/// <summary>
-		/// Takes every default from a normal order, and only POType changes from 0 to 1.
+		/// Takes every default from a normal order, and only POType changes from Normal to ReturnToVendor.
 		/// </summary>
 		public PocketInventoryDataSet.Mobile_PO_SummaryRow BuildReturnToVendor(PocketInventoryDataSet pocketInventoryDataSet, string cashierID)
 		{
 		    PocketInventoryDataSet.Mobile_PO_SummaryRow returnToVendor = BuildPurchaseOrderRow(pocketInventoryDataSet, cashierID);
-		    returnToVendor.POType = 1;
+		    returnToVendor.POType = (int)PurchaseOrderTypes.ReturnToVendor;
 		    
 		    return returnToVendor;
 		}

@@ -25,27 +25,27 @@ namespace belmeTix.Mobile.Data.Builders
      	/// </summary>
      	public PocketInventoryDataSet.Mobile_InventoryRow BuildMobileInventoryRow(PocketInventoryDataSet pocketInventoryDataSet, string itemNumber)
 		{
-				PocketInventoryDataSet.Mobile_InventoryRow iRow = pocketInventoryDataSet.Mobile_Inventory.NewMobile_InventoryRow();
+				PocketInventoryDataSet.Mobile_InventoryRow itemRow = pocketInventoryDataSet.Mobile_Inventory.NewMobile_InventoryRow();
 
-				iRow.ItemNum = itemNumber;
-				iRow.Store_ID = Common.Settings.Instance.StoreID;
-				iRow.DeviceID = Common.State.Instance.DeviceName;
-				iRow.ItemName = "UnknownItem";
-				iRow.Dept_ID = "NONE";
-				iRow.In_Stock = 0;
-				iRow.Cost = (decimal)0.00;
-				iRow.Price = (decimal)0.00;
-				iRow.Retail_Price = (decimal)0.00;
-				iRow.ItemType = 0;
-				iRow.Vendor_Number = "";
-				iRow.Vendor_Part_Num = "";
-				iRow.Location = "";
-				iRow.Inv_Num_Barcode_Labels = 0;
-				iRow.IsChanged = true;
-				iRow.IsNew = true;
+				itemRow.ItemNum = itemNumber;
+				itemRow.Store_ID = Common.Settings.Instance.StoreID;
+				itemRow.DeviceID = Common.State.Instance.DeviceName;
+				itemRow.ItemName = "UnknownItem";
+				itemRow.Dept_ID = "NONE";
+				itemRow.In_Stock = 0;
+				itemRow.Cost = 0.00M;
+				itemRow.Price = 0.00M;
+				itemRow.Retail_Price = 0.00M;
+				itemRow.ItemType = 0;
+				itemRow.Vendor_Number = "";
+				itemRow.Vendor_Part_Num = "";
+				itemRow.Location = "";
+				itemRow.Inv_Num_Barcode_Labels = 0;
+				itemRow.IsChanged = true;
+				itemRow.IsNew = true;
 
 				
-				return iRow;
+				return itemRow;
 		}
 	}
 }
