@@ -22,7 +22,7 @@ namespace PocketInventory.Tests
 {
     public class ProgramTests
     {
-        private class ScanForm : BarcodeCodeScannerForm
+        private class ScanForm : BarcodeScannerForm
         {
             public string Scanned;
 
@@ -241,13 +241,13 @@ namespace PocketInventory.Tests
             string scanFile = Path.GetTempFileName();
             File.WriteAllText(scanFile, "012345678905\n");
             Environment.SetEnvironmentVariable("POCKETINVENTORY_SCAN_FILE", scanFile);
-            BarcodeCodeScannerForm.barcodeScanner = new BarcodeScanner();
+            BarcodeScannerForm.barcodeScanner = new BarcodeScanner();
             using (ScanForm form = new ScanForm())
             {
                 form.Show();
                 form.Activate();
                 Application.DoEvents();
-                form.Press(BarcodeCodeScannerForm.barcodeScanner.ScanKey);
+                form.Press(BarcodeScannerForm.barcodeScanner.ScanKey);
                 Assert.Equal("012345678905", form.Scanned);
             }
         }

@@ -18,7 +18,7 @@ namespace belmeTix.Mobile.PocketInventory.Program
             Settings settings = Settings.Instance;
             log4net.Config.BasicConfigurator.Configure();
             Ioc.Container = new StandardKernel(new StandardModule());
-            BarcodeCodeScannerForm.barcodeScanner = new belmeTix.Mobile.BarcodeScanner.BarcodeScanner();
+            BarcodeScannerForm.barcodeScanner = new belmeTix.Mobile.BarcodeScanner.BarcodeScanner();
             SynchronizationSetup synchronizationSetup = SynchronizationSetup.Instance;
             SessionResetter sessionResetter = SessionResetter.Instance;
             DemoSessionResetter demoSessionResetter = DemoSessionResetter.Instance;

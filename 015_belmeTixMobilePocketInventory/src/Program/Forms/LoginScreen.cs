@@ -10,7 +10,7 @@ using belmeTix.Mobile.BarcodeScanner;
 
 namespace belmeTix.Mobile.PocketInventory.Program.Forms
 {
-    public partial class LoginScreen : BarcodeCodeScannerForm
+    public partial class LoginScreen : BarcodeScannerForm
     {
         /// <summary>
         /// Matches the WaitCallback shape, so ClickLoginButton can be queued on the thread pool and

@@ -810,10 +810,10 @@ namespace belmeTix.Mobile.PocketInventory.PurchaseOrders.Forms.MainScreens
         {
             // Turning the scanner off and on again re-arms it for the next read after a dialog or
             // an error. When no scanner exists, nothing happens.
-            if (BarcodeCodeScannerForm.barcodeScanner != null)
+            if (BarcodeScannerForm.barcodeScanner != null)
             {
-                BarcodeCodeScannerForm.barcodeScanner.ScannerEnabled = false;
-                BarcodeCodeScannerForm.barcodeScanner.ScannerEnabled = true;
+                BarcodeScannerForm.barcodeScanner.ScannerEnabled = false;
+                BarcodeScannerForm.barcodeScanner.ScannerEnabled = true;
             }
         }
         #endregion

@@ -11,7 +11,7 @@ using belmeTix.Mobile.Data;
 
 namespace belmeTix.Mobile.GUIFramework.Forms
 {
-	public class BarCodeScannerBaseForm : BarcodeCodeScannerForm
+	public class BarCodeScannerBaseForm : BarcodeScannerForm
 	{
 		protected TextBox SearchText;
 		protected Button SearchButton;

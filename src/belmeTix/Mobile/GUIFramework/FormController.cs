@@ -128,7 +128,7 @@ namespace belmeTix.Mobile.GUIFramework
                     {
                         IAsyncResult result = form.BeginInvoke(new NoArgMethod(form.Close));
                         result.AsyncWaitHandle.WaitOne();
-                        object ret = form.EndInvoke(result);
+                        form.EndInvoke(result);
                     }
                     else
                     {

@@ -6,9 +6,9 @@ using belmeTix.Mobile.BarcodeScanner;
 namespace belmeTix.Mobile.GUIFramework.Forms
 {
 	/// <summary>
-	/// Summary description for BarcodeScannerBaseForm.
+	/// Summary description for BarcodeScannerForm.
 	/// </summary>
-	public class BarcodeCodeScannerForm : StackForm
+	public class BarcodeScannerForm : StackForm
 	{
 		private System.ComponentModel.IContainer components = null;
 		/// <summary>
@@ -41,7 +41,7 @@ namespace belmeTix.Mobile.GUIFramework.Forms
 		#endregion
 
 		#region Constructors / Destructor
-		public BarcodeCodeScannerForm()
+		public BarcodeScannerForm()
 			: base()
 		{
 			InitializeComponent();
@@ -49,7 +49,7 @@ namespace belmeTix.Mobile.GUIFramework.Forms
 
 		protected override log4net.ILog CreateLogger()
 		{
-			return log4net.LogManager.GetLogger(typeof(BarcodeCodeScannerForm));
+			return log4net.LogManager.GetLogger(typeof(BarcodeScannerForm));
 		}
 		#endregion
 
@@ -132,7 +132,7 @@ namespace belmeTix.Mobile.GUIFramework.Forms
 		#endregion
 
 		#region Scan Barcode Key_Up
-		private void BarcodeCodeScannerForm_KeyUp(object sender, System.Windows.Forms.KeyEventArgs e)
+		private void BarcodeScannerForm_KeyUp(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
 			try
 			{
@@ -155,7 +155,7 @@ namespace belmeTix.Mobile.GUIFramework.Forms
 		#endregion
 
 		#region Scan Barcode Key_Down
-		private void BarcodeCodeScannerForm_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
+		private void BarcodeScannerForm_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
 			try
 			{
@@ -198,7 +198,7 @@ namespace belmeTix.Mobile.GUIFramework.Forms
 			SuspendLayout();
 
 			//
-			// BarcodeCodeScannerForm
+			// BarcodeScannerForm
 			//
 			AutoScaleDimensions = new System.Drawing.SizeF(96F, 96F);
 			AutoScaleMode = System.Windows.Forms.AutoScaleMode.Dpi;
@@ -208,12 +208,12 @@ namespace belmeTix.Mobile.GUIFramework.Forms
 			KeyPreview = true;
 			Location = new System.Drawing.Point(0, 0);
 			MinimizeBox = false;
-			Name = "BarcodeCodeScannerForm";
+			Name = "BarcodeScannerForm";
 			WindowState = System.Windows.Forms.FormWindowState.Maximized;
 			Deactivate += new EventHandler(BarCodeScannerBaseForm_Deactivate);
 			Activated += new EventHandler(BarCodeScannerBaseForm_Activated);
-			KeyUp += new System.Windows.Forms.KeyEventHandler(BarcodeCodeScannerForm_KeyUp);
-			KeyDown += new System.Windows.Forms.KeyEventHandler(BarcodeCodeScannerForm_KeyDown);
+			KeyUp += new System.Windows.Forms.KeyEventHandler(BarcodeScannerForm_KeyUp);
+			KeyDown += new System.Windows.Forms.KeyEventHandler(BarcodeScannerForm_KeyDown);
 
 			ResumeLayout(false);
 		}
