@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 using log4net;
 using belmeTix.Mobile.Data;
+using belmeTix.Mobile.Enumerations;
 using belmeTix.Mobile.GUIFramework.Forms;
 
 namespace belmeTix.Mobile.PocketInventory.InventoryTaking.CountInventory.Forms
@@ -39,8 +40,8 @@ namespace belmeTix.Mobile.PocketInventory.InventoryTaking.CountInventory.Forms
         {
             this.mobile_InventoryTableAdapter.FillByItemsInInventoryTaking(this.pocketInventoryDataSet.Mobile_Inventory);
             // Items are loaded before count rows, so each count row can find its item. Only counts
-            // with edit type 0 are shown.
-            this.inventory_TakingTableAdapter.FillByEditType(this.pocketInventoryDataSet.Inventory_Taking, 0);           
+            // with edit type Count are shown.
+            this.inventory_TakingTableAdapter.FillByEditType(this.pocketInventoryDataSet.Inventory_Taking, (int)InventoryAdjustmentTypes.Count);           
         }
 
         protected override void SubmitRow(PocketInventoryDataSet.Inventory_TakingRow newCountRow)

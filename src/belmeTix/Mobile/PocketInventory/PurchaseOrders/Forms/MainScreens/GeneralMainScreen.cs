@@ -476,10 +476,10 @@ namespace belmeTix.Mobile.PocketInventory.PurchaseOrders.Forms.MainScreens
             {
                 double quantity = this.PromptOutOfDateQuantity("Quantity Out Of Date", CurrentDetailsRow.ItemNum, CurrentDetailsRow);
 
-                // POType 0 checks the out-of-date quantity alone, against Received or Ordered
+                // POType Normal checks the out-of-date quantity alone, against Received or Ordered
                 // depending on the user setting, and only when PromptForOutOfDateInPO is on. Other
                 // types always check damaged plus out-of-date against received.
-                if (this.PurchaseOrderRow.POType == 0)
+                if (this.PurchaseOrderRow.POType == (int)PurchaseOrderTypes.Normal)
                 {
                     if (quantity < 0)
                     {

@@ -109,7 +109,7 @@ namespace belmeTix.Mobile.PocketInventory.InventoryTaking.AdjustInventory.Forms
                                                   quantity,
                                                   itemName,
                                                   ReasonCode,
-                                                  1,
+                                                  (int)InventoryAdjustmentTypes.StandardAdjustment,
                                                   cost);                    
                 }
                 else
@@ -126,7 +126,7 @@ namespace belmeTix.Mobile.PocketInventory.InventoryTaking.AdjustInventory.Forms
                                               quantity,
                                               itemName,
                                               ReasonCode,
-                                              1,
+                                              (int)InventoryAdjustmentTypes.StandardAdjustment,
                                               cost);
                                 
             }

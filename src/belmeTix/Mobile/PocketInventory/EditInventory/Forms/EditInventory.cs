@@ -326,19 +326,19 @@ namespace belmeTix.Mobile.PocketInventory.EditInventory.Forms {
         /// <param name="e">A CancelEventArgs object containing event arguments.</param>
         private void NumericTextBox_Validating(object sender, System.ComponentModel.CancelEventArgs e) {
             try {
-                belmeTix.Mobile.Controls.MobileTextBox MyTextBox = (belmeTix.Mobile.Controls.MobileTextBox)sender;
-                string cValue = MyTextBox.Text.Trim();
-                string cControl = "";
+                belmeTix.Mobile.Controls.MobileTextBox textBox = (belmeTix.Mobile.Controls.MobileTextBox)sender;
+                string text = textBox.Text.Trim();
+                string fieldName = "";
 
                 // Customize error message based on which MobileTextBox is invoking the event.
-                if (MyTextBox.Tag.ToString() == "Cost") {
-                    cControl = "Cost";
-                } else if (MyTextBox.Tag.ToString() == "Price") {
-                    cControl = "Price";
-                } else if (MyTextBox.Tag.ToString() == "RetailPrice") {
-                    cControl = "Retail Price";
-                } else if (MyTextBox.Tag.ToString() == "InStock") {
-                    cControl = "Stock Level";
+                if (textBox.Tag.ToString() == "Cost") {
+                    fieldName = "Cost";
+                } else if (textBox.Tag.ToString() == "Price") {
+                    fieldName = "Price";
+                } else if (textBox.Tag.ToString() == "RetailPrice") {
+                    fieldName = "Retail Price";
+                } else if (textBox.Tag.ToString() == "InStock") {
+                    fieldName = "Stock Level";
                 }
 
                 // Evaluate the text value of the MobileTextBox for storage in a decimal data type.
@@ -346,15 +346,15 @@ namespace belmeTix.Mobile.PocketInventory.EditInventory.Forms {
                 try {
                     // Empty or whitespace-only text fails here, so a blank field is rejected, as
                     // is any text that does not parse as a decimal under the current culture.
-                    decimal dTest = decimal.Parse(cValue);
+                    decimal.Parse(text);
                 } catch {
                     // Cancel is set before the throw so focus stays on the box. The outer catch
                     // then only shows the message.
                     e.Cancel = true;
-                    MyTextBox.Focus();
-                    // For a Tag outside the four known values, cControl stays empty and the
+                    textBox.Focus();
+                    // For a Tag outside the four known values, fieldName stays empty and the
                     // message names no field.
-                    throw new ArgumentException(string.Format("You entered an invalid {0}",cControl));
+                    throw new ArgumentException(string.Format("You entered an invalid {0}",fieldName));
                 }
             }
             catch (Exception ex) {

@@ -6,6 +6,7 @@ using belmeTix.Mobile.Common;
 using belmeTix.Mobile.Common.Interfaces;
 using belmeTix.Mobile.Data;
 using belmeTix.Mobile.Data.Builders;
+using belmeTix.Mobile.Enumerations;
 using belmeTix.Mobile.GUIFramework.Forms;
 using log4net;
 using Ninject.Core.Parameters;
@@ -174,8 +175,8 @@ namespace belmeTix.Mobile.PocketInventory.PurchaseOrders.Forms
                 vendorsTableAdapter.Connection.ConnectionString = Settings.Instance.LocalConnectionString;
                 vendorsTableAdapter.Fill(this.pocketInventoryDataSet.Vendors);
                 PocketInventoryDataSet.Mobile_PO_SummaryRow row;
-                // A type of 0 builds a purchase order; any other value builds a return to vendor.
-                if (PurchaseOrderType == 0)
+                // Normal builds a purchase order; any other type builds a return to vendor.
+                if (PurchaseOrderType == (int)PurchaseOrderTypes.Normal)
                 {
                     row = PurchaseOrderBuilder.Instance.BuildPurchaseOrderRow(pocketInventoryDataSet, Permissions.Instance.CurrentEmployeeID);
                 }
