@@ -200,14 +200,14 @@ namespace belmeTix.Mobile.Synchronization.Rda.Controllers
             // For example, "...Synchronizers.MobileInventorySKUsSynchronizer" becomes
             // "MobileInventorySKUs", then "Mobile Inventory S K Us", and finally "Mobile Inventory
             // SKUs".
-            string SynchronizerName = synchronizer.GetType().ToString().Replace(PreSynchronizerName, string.Empty);
-            SynchronizerName = SynchronizerName.Replace(PostSynchronizerName, string.Empty);
+            string synchronizerName = synchronizer.GetType().ToString().Replace(PreSynchronizerName, string.Empty);
+            synchronizerName = synchronizerName.Replace(PostSynchronizerName, string.Empty);
 
-            SynchronizerName = AddSpacesToSentence(SynchronizerName);
+            synchronizerName = AddSpacesToSentence(synchronizerName);
 
-            SynchronizerName = SynchronizerName.Replace(SKUWithSpaces, SKUWithoutSpaces);
+            synchronizerName = synchronizerName.Replace(SKUWithSpaces, SKUWithoutSpaces);
 
-            writeFile(SynchronizerName);
+            writeFile(synchronizerName);
         }
 
         /// <summary>
@@ -219,7 +219,7 @@ namespace belmeTix.Mobile.Synchronization.Rda.Controllers
             try
             {
                 //Pass the filepath and filename to the StreamWriter Constructor
-                sw = new StreamWriter(@"\Program Files\pocketinventory\SyncTrack.txt");
+                sw = new StreamWriter(Settings.DEFAULT_SYNC_TRACK);
                 
                 //Write a line of text
                 sw.WriteLine(strContent);

@@ -145,7 +145,7 @@ namespace belmeTix.Mobile.Synchronization.Rda.Synchronizers
             {
                 // Flags the RDA failure in the shared settings before rethrowing. The bare throw
                 // keeps the original stack trace.
-                Settings.Instance.SyncStatusForRDA = 1;
+                Settings.Instance.SyncStatusForRDA = (int)ApplicationSyncStatus.NeverSynchronizedWithPC;
                 log.Error("There was a problem pushing the table " + this.TableName);
                 throw;
             }
@@ -189,7 +189,7 @@ namespace belmeTix.Mobile.Synchronization.Rda.Synchronizers
             }
             catch (SqlCeException e)
             {
-                Settings.Instance.SyncStatusForRDA = 1;
+                Settings.Instance.SyncStatusForRDA = (int)ApplicationSyncStatus.NeverSynchronizedWithPC;
                 ShowError(e);
                 // Unlike Push, "throw e" resets the stack trace to this point.
                 throw e;
